@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+using System.Data.SqlClient;
+using System.Data.OleDb;
+using SQLDMO;
+
+namespace WindowsFormsApplication1.YC
+{
+    public partial class YC_Info : Form
+    {
+        private void CreateCommon()
+        {
+            // The date comes from the year and month combo boxes. DTEnd is the month's last day,
+            // e.g. 2016-02 gives 2016-02-01 to 2016-02-29.
+            DateTime DTStart = Convert.ToDateTime(this.cmbSelectYear.Text + "-" + this.cmbSelectMonth.Text + "-01");
+            DateTime DTEnd = DTStart.AddMonths(1).AddDays(-1);
+
+            string sqlStr = "";
+            // Removes this month's audit-copy rows only for staff whose audit flag is not '是'.
+            // Staff with a NULL flag fail the <> test too, so their rows are kept.
+            sqlStr = sqlStr + "  delete from  [验厂_工数表] where 工号 in (select 工号 from [人事_员工信息] where 是否需验厂<>'是' ) and [生产日期]>='" + DTStart.ToString("yyyy-MM-dd") + "' and 生产日期<='" + DTEnd.ToString("yyyy-MM-dd") + "'  ";//工数表
+            sqlStr = sqlStr + "  delete from  [验厂_工资表] where 工号 in (select 工号 from [人事_员工信息] where 是否需验厂<>'是' ) and [日期]>='" + DTStart.ToString("yyyy-MM-dd") + "' and 日期<='" + DTEnd.ToString("yyyy-MM-dd") + "' ";//工资表
+            // This table is filtered by year and month columns instead of dates, as year >=
+            // selected and month <= selected, compared as text.
+            sqlStr = sqlStr + "  delete from  [验厂_考核表] where 工号 in (select 工号 from [人事_员工信息] where 是否需验厂<>'是' ) and [年份]>='" + this.cmbSelectYear.Text.Replace("'", "''") + "' and 月份<='" + this.cmbSelectMonth.Text.ToString().Replace("'", "''") + "' ";//考核表
+
+            sqlStr = sqlStr + "  delete from  [验厂_加班信息] where 工号 in (select 工号 from [人事_员工信息] where 是否需验厂<>'是' ) and [加班日期]>='" + DTStart.ToString("yyyy-MM-dd") + "' and 加班日期<='" + DTEnd.ToString("yyyy-MM-dd") + "' ";//加班信息
+            sqlStr = sqlStr + "  delete from  [验厂_考勤明细] where 工号 in (select 工号 from [人事_员工信息] where 是否需验厂<>'是' ) and [日期]>='" + DTStart.ToString("yyyy-MM-dd") + "' and 日期<='" + DTEnd.ToString("yyyy-MM-dd") + "'  ";//考勤明细
+            sqlStr = sqlStr + "  delete from  [验厂_请假单_正式] where 工号 in (select 工号 from [人事_员工信息] where 是否需验厂<>'是' ) and [日期]>='" + DTStart.ToString("yyyy-MM-dd") + "' and 日期<='" + DTEnd.ToString("yyyy-MM-dd") + "'  ";//请假单
+
+            // All six deletes go out as one batch, with no transaction around them.
+            DbHelperSQL.ExecuteNonQueryNoTran(sqlStr);
+        }
+    }
+
+    partial class YC_Info
+    {
+
+        private double GetKouSuiPercent(double salary)
+        {
+            // A fixed 3500 allowance is taken off before the bracket lookup. Pay at or below 3500
+            // returns 0 tax.
+            salary = salary - 3500.0;
+            if (salary > 0)
+            {
+                double percent = 0;
+                double sudKouChu = 0;
+
+                string sqlStr = @"SELECT [编号]
+                      ,[最低值]
+                      ,[最高值]
+                      ,[税率]
+                      ,[速算扣除数]
+                  FROM [人事_工资_个税税率] ";
+
+                DataTable dt = DbHelperSQL.ExecuteDataSet(sqlStr).Tables[0];
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    // Both bounds are inclusive, so when brackets share an edge value the later
+                    // row in the table wins. If no row matches, rate and deduction stay 0.
+                    if (salary >= Convert.ToDouble(dt.Rows[i]["最低值"].ToString()) && salary <= Convert.ToDouble(dt.Rows[i]["最高值"].ToString()))
+                    {
+                        percent = Convert.ToDouble(dt.Rows[i]["税率"].ToString());
+                        sudKouChu = Convert.ToDouble(dt.Rows[i]["速算扣除数"].ToString());
+                    }
+
+                }
+                dt.Dispose();
+
+                // Tax is taxable × rate% − quick deduction, rounded to one decimal. For example,
+                // 1500 at 3% with deduction 0 gives 45.0.
+                return Convert.ToDouble((salary * percent / 100 - sudKouChu).ToString("0.0"));
+            }
+            else
+            {
+                return 0;
+            }
+        }
+    }
+
+}
