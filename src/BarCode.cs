@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Printing;
-using Microsoft.Reporting.WinForms;
 
-using NPOI.HSSF.UserModel;
 namespace WindowsFormsApplication1
 {
     public class BarCode

@@ -7,7 +7,6 @@ using System.Data.OleDb;
 using System.Collections;
 using System.IO;
 using System.Security.Cryptography;
-using ShadowPanel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;

@@ -1,6 +1,3 @@
-using DXBase;
-using FileHelper;
-using MobileDataInterFace;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -176,6 +173,7 @@ namespace WindowsFormsApplication1
                 if (cmb1.Text == AccountNames[i].ToString())
                 {
                     ZHANGTAO.connectionString = AccountCons[i];
+                    DbHelperSQL.connectionString = AccountCons[i];
                     ZHANGTAO.corName = AccountCodes[i];
                     ZHANGTAO.corRealName = AccountNames[i];
 
