@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using WindowsFormsApplication1.Buy;
+using WindowsFormsApplication1.Report;
 
 namespace WindowsFormsApplication1
 {
@@ -8,6 +10,18 @@ namespace WindowsFormsApplication1
     /// </summary>
     public class frmMain : Form
     {
+        public static RP_CG_SaleInfo objRP_CG_SaleInfo = null;
+        private frmStockMain stockMain = null;
+        private frmSaleMain saleMain = null;
+        private frmProductMain productMain = null;
+        private frmHRMain hrMain = null;
+        private Buy_Request buyRequest = null;
+        private System.Windows.Forms.Button btnStock;
+        private System.Windows.Forms.Button btnSale;
+        private System.Windows.Forms.Button btnProduct;
+        private System.Windows.Forms.Button btnHR;
+        private System.Windows.Forms.Button btnBuyRequest;
+        private System.Windows.Forms.Button btnCGSaleInfo;
         private System.Windows.Forms.FlowLayoutPanel flp1;
         private System.Windows.Forms.StatusStrip ss1;
         private System.Windows.Forms.ToolStripStatusLabel lblUser;
@@ -20,6 +34,12 @@ namespace WindowsFormsApplication1
         private void InitializeComponent()
         {
             this.flp1 = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnStock = new System.Windows.Forms.Button();
+            this.btnSale = new System.Windows.Forms.Button();
+            this.btnProduct = new System.Windows.Forms.Button();
+            this.btnHR = new System.Windows.Forms.Button();
+            this.btnBuyRequest = new System.Windows.Forms.Button();
+            this.btnCGSaleInfo = new System.Windows.Forms.Button();
             this.ss1 = new System.Windows.Forms.StatusStrip();
             this.lblUser = new System.Windows.Forms.ToolStripStatusLabel();
             this.SuspendLayout();
@@ -29,6 +49,60 @@ namespace WindowsFormsApplication1
             this.flp1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flp1.Padding = new System.Windows.Forms.Padding(20);
             this.flp1.Name = "flp1";
+            this.flp1.Controls.Add(this.btnStock);
+            this.flp1.Controls.Add(this.btnSale);
+            this.flp1.Controls.Add(this.btnProduct);
+            this.flp1.Controls.Add(this.btnHR);
+            this.flp1.Controls.Add(this.btnBuyRequest);
+            this.flp1.Controls.Add(this.btnCGSaleInfo);
+            // 
+            // btnStock
+            // 
+            this.btnStock.Name = "btnStock";
+            this.btnStock.Size = new System.Drawing.Size(140, 60);
+            this.btnStock.TabIndex = 0;
+            this.btnStock.Text = "库存管理";
+            this.btnStock.Click += new System.EventHandler(this.btnStock_Click);
+            // 
+            // btnSale
+            // 
+            this.btnSale.Name = "btnSale";
+            this.btnSale.Size = new System.Drawing.Size(140, 60);
+            this.btnSale.TabIndex = 1;
+            this.btnSale.Text = "销售管理";
+            this.btnSale.Click += new System.EventHandler(this.btnSale_Click);
+            // 
+            // btnProduct
+            // 
+            this.btnProduct.Name = "btnProduct";
+            this.btnProduct.Size = new System.Drawing.Size(140, 60);
+            this.btnProduct.TabIndex = 2;
+            this.btnProduct.Text = "生产管理";
+            this.btnProduct.Click += new System.EventHandler(this.btnProduct_Click);
+            // 
+            // btnHR
+            // 
+            this.btnHR.Name = "btnHR";
+            this.btnHR.Size = new System.Drawing.Size(140, 60);
+            this.btnHR.TabIndex = 3;
+            this.btnHR.Text = "人事工资";
+            this.btnHR.Click += new System.EventHandler(this.btnHR_Click);
+            // 
+            // btnBuyRequest
+            // 
+            this.btnBuyRequest.Name = "btnBuyRequest";
+            this.btnBuyRequest.Size = new System.Drawing.Size(140, 60);
+            this.btnBuyRequest.TabIndex = 4;
+            this.btnBuyRequest.Text = "请购单";
+            this.btnBuyRequest.Click += new System.EventHandler(this.btnBuyRequest_Click);
+            // 
+            // btnCGSaleInfo
+            // 
+            this.btnCGSaleInfo.Name = "btnCGSaleInfo";
+            this.btnCGSaleInfo.Size = new System.Drawing.Size(140, 60);
+            this.btnCGSaleInfo.TabIndex = 5;
+            this.btnCGSaleInfo.Text = "采购订单查询";
+            this.btnCGSaleInfo.Click += new System.EventHandler(this.btnCGSaleInfo_Click);
             // 
             // ss1
             // 
@@ -52,6 +126,50 @@ namespace WindowsFormsApplication1
         {
             this.Text = frmLogin.CorName + " 企业管理系统";
             lblUser.Text = "当前用户: " + frmLogin.loginRealName + " [" + frmLogin.loginCardNo + "]";
+        }
+
+        /// <summary>
+        /// 每个窗口只开一个: 未开或已关闭时新建并显示, 否则激活已开的
+        /// </summary>
+        public static T ShowOnce<T>(T form) where T : Form, new()
+        {
+            if (form == null || form.IsDisposed)
+            {
+                form = new T();
+                form.Show();
+            }
+            form.Activate();
+            return form;
+        }
+
+        private void btnStock_Click(object sender, EventArgs e)
+        {
+            stockMain = ShowOnce(stockMain);
+        }
+
+        private void btnSale_Click(object sender, EventArgs e)
+        {
+            saleMain = ShowOnce(saleMain);
+        }
+
+        private void btnProduct_Click(object sender, EventArgs e)
+        {
+            productMain = ShowOnce(productMain);
+        }
+
+        private void btnHR_Click(object sender, EventArgs e)
+        {
+            hrMain = ShowOnce(hrMain);
+        }
+
+        private void btnBuyRequest_Click(object sender, EventArgs e)
+        {
+            buyRequest = ShowOnce(buyRequest);
+        }
+
+        private void btnCGSaleInfo_Click(object sender, EventArgs e)
+        {
+            objRP_CG_SaleInfo = ShowOnce(objRP_CG_SaleInfo);
         }
     }
 }

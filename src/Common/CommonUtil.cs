@@ -11,11 +11,11 @@ namespace WindowsFormsApplication1.Common
     public static class CommonUtil
     {
         /// <summary>
-        /// 转成完整的 SQL 字符串字面量, 单引号加倍: O'Neil 得 'O''Neil'
+        /// 转成完整的 SQL 字符串字面量, 单引号加倍: O'Neil 得 'O''Neil' (数字等取其文本, null 得 '')
         /// </summary>
-        public static string QuotedToDBStr(string value)
+        public static string QuotedToDBStr(this object value)
         {
-            return "'" + (value ?? "").Replace("'", "''") + "'";
+            return "'" + Convert.ToString(value).Replace("'", "''") + "'";
         }
 
         /// <summary>

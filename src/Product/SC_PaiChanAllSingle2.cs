@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DBUtility;
 using WindowsFormsApplication1.Common;
 using WindowsFormsApplication1.Properties;
 

@@ -6,19 +6,12 @@ using System.Data.SqlClient;
 using WindowsFormsApplication1.Common;
 using System.Web;
 using System.Net.Mail;
-using Maticsoft.DBUtility;
 using System.Security.Cryptography;
 
 namespace WindowsFormsApplication1.Stock
 {
     public partial class ST_Pick : Form
     {
-        //将文本中的单引号转义后放入SQL字符串常量
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private void toolDel_Click(object sender, EventArgs e)
         {
 
@@ -127,22 +120,22 @@ namespace WindowsFormsApplication1.Stock
             if (tabControl1.SelectedIndex == 0)
             {
 
-                Maticsoft.DBUtility.DbHelperSQL.SaveAsExcel1(gv1,"领料单");
+                DbHelperSQL.SaveAsExcel1(gv1,"领料单");
             }
             else if (tabControl1.SelectedIndex == 1)
             {
 
-                Maticsoft.DBUtility.DbHelperSQL.SaveAsExcel1(gv2,"退料单");
+                DbHelperSQL.SaveAsExcel1(gv2,"退料单");
             }
             else if (tabControl1.SelectedIndex == 2)
             {
 
-                Maticsoft.DBUtility.DbHelperSQL.SaveAsExcel1(gv3,"委外领料单");
+                DbHelperSQL.SaveAsExcel1(gv3,"委外领料单");
             }
             else if (tabControl1.SelectedIndex == 3)
             {
 
-                Maticsoft.DBUtility.DbHelperSQL.SaveAsExcel1(gv4,"委外退料单");
+                DbHelperSQL.SaveAsExcel1(gv4,"委外退料单");
             }
         }
         ///审核
@@ -154,7 +147,7 @@ namespace WindowsFormsApplication1.Stock
             if (tabControl1.SelectedIndex == 0)
             {
                 if (gv1.CurrentCell == null) return;
-                if (Maticsoft.DBUtility.DbHelperSQL.IsSuoDing())
+                if (DbHelperSQL.IsSuoDing())
                 {
                     MessageBox.Show("目前处于盘点锁定状态,暂不能操作!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -180,7 +173,7 @@ namespace WindowsFormsApplication1.Stock
                 }
                  if (frmLogin.loginCardNo != "admin")
                  {
-                     if (DbHelperSQL.ExecuteScalar("SELECT top 1 [对应部门] FROM [系统_仓库资料]\r\n                        where 仓库编码 in (SELECT top 1 [仓位] FROM [库存_领料子表] where 领料单号='" + SqlText(sno.ToString()) + "') ") != Common.frmLogin.loginDeptId)
+                     if (DbHelperSQL.ExecuteScalar("SELECT top 1 [对应部门] FROM [系统_仓库资料]\r\n                        where 仓库编码 in (SELECT top 1 [仓位] FROM [库存_领料子表] where 领料单号='" + SqlText(sno.ToString()) + "') ") != frmLogin.loginDeptId)
                      {
                          MessageBox.Show("只允许审核与自己相关仓位的单!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                          return;
@@ -188,7 +181,7 @@ namespace WindowsFormsApplication1.Stock
                  }
                
 
-                Maticsoft.DBUtility.DbHelperSQL.ExecuteNonQuery("delete from [temp_临时库存不足] where [创建人]='" + SqlText(frmLogin.loginCardNo) + "'");
+                DbHelperSQL.ExecuteNonQuery("delete from [temp_临时库存不足] where [创建人]='" + SqlText(frmLogin.loginCardNo) + "'");
                 bool _hasKCBZ = false;
 
                 //去除重复数据
@@ -206,7 +199,7 @@ namespace WindowsFormsApplication1.Stock
                     _QCKC = Convert.ToDouble((DbHelperSQL.ExecuteScalar("SELECT  isnull(sum([数量]),0) as 数量  FROM  [库存_现存量] where 货品编码='" + SqlText(dt.Rows[i]["货品编码"].ToString()) + "' ")));
                     if (_kucun < _bizhi)
                     {
-                        Maticsoft.DBUtility.DbHelperSQL.ExecuteNonQuery(" insert into [temp_临时库存不足] ([货品编码]\r\n                          ,[仓位]\r\n                          ,[需求数量]\r\n                          ,[当前仓现存量]\r\n                          ,[全厂数量]\r\n                          ,[创建人]) values ('" + SqlText(dt.Rows[i]["货品编码"].ToString()) + "','" + SqlText(dt.Rows[i]["仓位"].ToString()) + "','" + _bizhi + "','" + _kucun + "','" + _QCKC + "','" + SqlText(frmLogin.loginCardNo.ToString()) + "') ");
+                        DbHelperSQL.ExecuteNonQuery(" insert into [temp_临时库存不足] ([货品编码]\r\n                          ,[仓位]\r\n                          ,[需求数量]\r\n                          ,[当前仓现存量]\r\n                          ,[全厂数量]\r\n                          ,[创建人]) values ('" + SqlText(dt.Rows[i]["货品编码"].ToString()) + "','" + SqlText(dt.Rows[i]["仓位"].ToString()) + "','" + _bizhi + "','" + _kucun + "','" + _QCKC + "','" + SqlText(frmLogin.loginCardNo.ToString()) + "') ");
                         _hasKCBZ = true;
                     }
                 }
@@ -219,16 +212,16 @@ namespace WindowsFormsApplication1.Stock
                 }
                 else
                 {
-                    if (Maticsoft.DBUtility.DbHelperSQL.ExecuteNonQuery(" update [库存_领料主表] set [审核状态]=1,审核人='" + SqlText(frmLogin.loginCardNo) + "',审核日期=getdate() where [领料单号]='" + SqlText(sno.ToString()) + "' ") > 0)
+                    if (DbHelperSQL.ExecuteNonQuery(" update [库存_领料主表] set [审核状态]=1,审核人='" + SqlText(frmLogin.loginCardNo) + "',审核日期=getdate() where [领料单号]='" + SqlText(sno.ToString()) + "' ") > 0)
                     {///进销存
                         string strsql = " SELECT a.[编号]\r\n                                  ,a.[领料单号]\r\n                                  ,a.[货品编码]\r\n                                  ,a.[数量] \r\n                                  ,a.[备注],a.[仓位]\r\n                              FROM [库存_领料子表] a  where a.[领料单号]='" + SqlText(sno.ToString()) + "' ";
-                        DataTable dt1 = Maticsoft.DBUtility.DbHelperSQL.ExecuteDataSet(strsql).Tables[0];
+                        DataTable dt1 = DbHelperSQL.ExecuteDataSet(strsql).Tables[0];
                         for (int i = 0; i < dt1.Rows.Count; i++)
                         {
                             strsql = " update [库存_现存量] set [数量]=[数量] - " + dt1.Rows[i]["数量"].ToString() + "\r\n                                      ,[备注]='" + SqlText(dt1.Rows[i]["备注"].ToString()) + "' where  [货品编码]='" + SqlText(dt1.Rows[i]["货品编码"].ToString()) + "' and [仓库编号]='" + SqlText(dt1.Rows[i]["仓位"].ToString()) + "' ";
                             double number = Convert.ToDouble(dt1.Rows[i]["数量"].ToString());
                             strsql = strsql + " insert into [库存_出入库子表] ([出入库单号]\r\n                                  ,[货品编码]\r\n                                  ,[数量]\r\n                                  ,[备注]\r\n                                  ,[业务类型]\r\n                                  ,[操作日期] \r\n                                  ,[出库还是入库]\r\n                                  ,[操作人],[仓位] ) values ('" + SqlText(sno) + "','" + SqlText(dt1.Rows[i]["货品编码"].ToString()) + "','" + number.ToString() + "','','车间领料',getdate(),'出库','" + SqlText(frmLogin.loginCardNo) + "','" + SqlText(dt1.Rows[i]["仓位"].ToString()) + "' )";
-                            Maticsoft.DBUtility.DbHelperSQL.ExecuteNonQuery(strsql);
+                            DbHelperSQL.ExecuteNonQuery(strsql);
 
 
                         }
@@ -240,7 +233,7 @@ namespace WindowsFormsApplication1.Stock
             else if (tabControl1.SelectedIndex == 1)
             {
                 if (gv2.CurrentCell == null) return;
-                if (Maticsoft.DBUtility.DbHelperSQL.IsSuoDing())
+                if (DbHelperSQL.IsSuoDing())
                 {
                     MessageBox.Show("目前处于盘点锁定状态,暂不能操作!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -264,17 +257,17 @@ namespace WindowsFormsApplication1.Stock
                     return;
                 }
 
-                if (Maticsoft.DBUtility.DbHelperSQL.ExecuteNonQuery(" update [库存_车间退料主表] set [审核状态]=1,审核人='" + SqlText(frmLogin.loginCardNo) + "',审核日期=getdate() where [退料单号]='" + SqlText(sno.ToString()) + "' ") > 0)
+                if (DbHelperSQL.ExecuteNonQuery(" update [库存_车间退料主表] set [审核状态]=1,审核人='" + SqlText(frmLogin.loginCardNo) + "',审核日期=getdate() where [退料单号]='" + SqlText(sno.ToString()) + "' ") > 0)
                 {
                     string strsql = " SELECT a.[编号]\r\n                      ,a.[退料单号]\r\n                      ,a.[货品编码]\r\n                      ,a.[数量] \r\n                      ,a.[备注],a.仓位\r\n                  FROM [库存_车间退料子表] a  where a.[退料单号]='" + SqlText(sno.ToString()) + "' ";
-                    DataTable dt1 = Maticsoft.DBUtility.DbHelperSQL.ExecuteDataSet(strsql).Tables[0];
+                    DataTable dt1 = DbHelperSQL.ExecuteDataSet(strsql).Tables[0];
                     for (int i = 0; i < dt1.Rows.Count; i++)
                     {
 
 
                         strsql = "";
 
-                        if (Maticsoft.DBUtility.DbHelperSQL.ifBaoHanHp(dt1.Rows[i]["货品编码"].ToString(), dt1.Rows[i]["仓位"].ToString()))
+                        if (DbHelperSQL.ifBaoHanHp(dt1.Rows[i]["货品编码"].ToString(), dt1.Rows[i]["仓位"].ToString()))
                         {
                             strsql = " insert into  [库存_现存量] ([货品编码]\r\n                                  ,[数量]\r\n                                  ,[备注],[仓库编号])  values ('" + SqlText(dt1.Rows[i]["货品编码"].ToString()) + "','" + SqlText(dt1.Rows[i]["数量"].ToString()) + "','" + SqlText(dt1.Rows[i]["备注"].ToString()) + "','" + SqlText(dt1.Rows[i]["仓位"].ToString()) + "' ) ";
                         }
@@ -284,7 +277,7 @@ namespace WindowsFormsApplication1.Stock
                         }
                         double number = Convert.ToDouble(dt1.Rows[i]["数量"].ToString());
                         strsql = strsql + " insert into [库存_出入库子表] ([出入库单号]\r\n                          ,[货品编码]\r\n                          ,[数量]\r\n                          ,[备注]\r\n                          ,[业务类型]\r\n                          ,[操作日期] \r\n                          ,[出库还是入库]\r\n                          ,[操作人],仓位 ) values ('" + SqlText(sno) + "','" + SqlText(dt1.Rows[i]["货品编码"].ToString()) + "','" + number.ToString() + "','','车间退料',getdate(),'入库','" + SqlText(frmLogin.loginCardNo) + "','" + SqlText(dt1.Rows[i]["仓位"].ToString()) + "')";
-                        Maticsoft.DBUtility.DbHelperSQL.ExecuteNonQuery(strsql);
+                        DbHelperSQL.ExecuteNonQuery(strsql);
                     }
                     dt1.Dispose();
                     returnBind(gridno);
@@ -293,7 +286,7 @@ namespace WindowsFormsApplication1.Stock
             else if (tabControl1.SelectedIndex == 2)
             {
                 if (gv3.CurrentRow == null) return;
-                if (Maticsoft.DBUtility.DbHelperSQL.IsSuoDing())
+                if (DbHelperSQL.IsSuoDing())
                 {
                     MessageBox.Show("目前处于盘点锁定状态,暂不能操作!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -316,7 +309,7 @@ namespace WindowsFormsApplication1.Stock
                     return;
                 }
 
-                Maticsoft.DBUtility.DbHelperSQL.ExecuteNonQuery("delete from [temp_临时库存不足] where [创建人]='" + SqlText(frmLogin.loginCardNo) + "'");
+                DbHelperSQL.ExecuteNonQuery("delete from [temp_临时库存不足] where [创建人]='" + SqlText(frmLogin.loginCardNo) + "'");
                 bool _hasKCBZ = false;
                 DataTable dt = DbHelperSQL.ExecuteDataSet("SELECT [货品编码]  ,sum([数量]) as 数量  ,仓位  FROM [库存_领料子表] where [领料单号]='" + SqlText(sno) + "' group by [货品编码],仓位 ").Tables[0];
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -331,7 +324,7 @@ namespace WindowsFormsApplication1.Stock
                     _QCKC = Convert.ToDouble((DbHelperSQL.ExecuteScalar("SELECT  isnull(sum([数量]),0) as 数量  FROM  [库存_现存量] where 货品编码='" + SqlText(dt.Rows[i]["货品编码"].ToString()) + "' ")));
                     if (_kucun < _bizhi)
                     {
-                        Maticsoft.DBUtility.DbHelperSQL.ExecuteNonQuery(" insert into [temp_临时库存不足] ([货品编码]\r\n                          ,[仓位]\r\n                          ,[需求数量]\r\n                          ,[当前仓现存量]\r\n                          ,[全厂数量]\r\n                          ,[创建人]) values ('" + SqlText(dt.Rows[i]["货品编码"].ToString()) + "','" + SqlText(dt.Rows[i]["仓位"].ToString()) + "','" + _bizhi + "','" + _kucun + "','" + _QCKC + "','" + SqlText(frmLogin.loginCardNo.ToString()) + "') ");
+                        DbHelperSQL.ExecuteNonQuery(" insert into [temp_临时库存不足] ([货品编码]\r\n                          ,[仓位]\r\n                          ,[需求数量]\r\n                          ,[当前仓现存量]\r\n                          ,[全厂数量]\r\n                          ,[创建人]) values ('" + SqlText(dt.Rows[i]["货品编码"].ToString()) + "','" + SqlText(dt.Rows[i]["仓位"].ToString()) + "','" + _bizhi + "','" + _kucun + "','" + _QCKC + "','" + SqlText(frmLogin.loginCardNo.ToString()) + "') ");
                         _hasKCBZ = true;
                     }
                 }
@@ -344,16 +337,16 @@ namespace WindowsFormsApplication1.Stock
                 else
                 {
 
-                    if (Maticsoft.DBUtility.DbHelperSQL.ExecuteNonQuery(" update [库存_领料主表] set [审核状态]=1,审核人='" + SqlText(frmLogin.loginCardNo) + "',审核日期=getdate() where [领料单号]='" + SqlText(sno.ToString()) + "' ") > 0)
+                    if (DbHelperSQL.ExecuteNonQuery(" update [库存_领料主表] set [审核状态]=1,审核人='" + SqlText(frmLogin.loginCardNo) + "',审核日期=getdate() where [领料单号]='" + SqlText(sno.ToString()) + "' ") > 0)
                     {///进销存
                         string strsql = " SELECT a.[编号]\r\n                      ,a.[领料单号]\r\n                      ,a.[货品编码]\r\n                      ,a.[数量] \r\n                      ,a.[备注],A.[仓位]\r\n                  FROM [库存_领料子表] a  where a.[领料单号]='" + SqlText(sno.ToString()) + "' ";
-                        DataTable dt1 = Maticsoft.DBUtility.DbHelperSQL.ExecuteDataSet(strsql).Tables[0];
+                        DataTable dt1 = DbHelperSQL.ExecuteDataSet(strsql).Tables[0];
                         for (int i = 0; i < dt1.Rows.Count; i++)
                         {
                             strsql = " update [库存_现存量] set [数量]=[数量] - " + dt1.Rows[i]["数量"].ToString() + "\r\n                                      ,[备注]='" + SqlText(dt1.Rows[i]["备注"].ToString()) + "' where  [货品编码]='" + SqlText(dt1.Rows[i]["货品编码"].ToString()) + "' and [仓库编号]='" + SqlText(dt1.Rows[i]["仓位"].ToString()) + "' ";
                             double number = Convert.ToDouble(dt1.Rows[i]["数量"].ToString());
                             strsql = strsql + " insert into [库存_出入库子表] ([出入库单号]\r\n                              ,[货品编码]\r\n                              ,[数量]\r\n                              ,[备注]\r\n                              ,[业务类型]\r\n                              ,[操作日期] \r\n                              ,[出库还是入库]\r\n                              ,[操作人],[仓位] ) values ('" + SqlText(sno) + "','" + SqlText(dt1.Rows[i]["货品编码"].ToString()) + "','" + number.ToString() + "','','委外领料',getdate(),'出库','" + SqlText(frmLogin.loginCardNo) + "','" + SqlText(dt1.Rows[i]["仓位"].ToString()) + "')";
-                            Maticsoft.DBUtility.DbHelperSQL.ExecuteNonQuery(strsql);
+                            DbHelperSQL.ExecuteNonQuery(strsql);
                         }
                         dt1.Dispose();
                         returnBind(gridno);
@@ -366,7 +359,7 @@ namespace WindowsFormsApplication1.Stock
                 if (gv4.CurrentRow == null) return;
                 sno = gv4.CurrentRow.Cells["退料单号4"].Value.ToString();
                 gridno = gv4.CurrentRow.Cells["编号4"].Value.ToString();
-                if (Maticsoft.DBUtility.DbHelperSQL.IsSuoDing())
+                if (DbHelperSQL.IsSuoDing())
                 {
                     MessageBox.Show("目前处于盘点锁定状态,暂不能操作!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -386,18 +379,18 @@ namespace WindowsFormsApplication1.Stock
                     MessageBox.Show("创建人为空,不允许审核!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                if (Maticsoft.DBUtility.DbHelperSQL.ExecuteNonQuery(" update [库存_车间退料主表] set [审核状态]=1,审核人='" + SqlText(frmLogin.loginCardNo) + "',审核日期=getdate() where [退料单号]='" + SqlText(sno.ToString()) + "' ") > 0)
+                if (DbHelperSQL.ExecuteNonQuery(" update [库存_车间退料主表] set [审核状态]=1,审核人='" + SqlText(frmLogin.loginCardNo) + "',审核日期=getdate() where [退料单号]='" + SqlText(sno.ToString()) + "' ") > 0)
                 {
 
                     string strsql = " SELECT a.[编号]\r\n                      ,a.[退料单号]\r\n                      ,a.[货品编码]\r\n                      ,a.[数量] \r\n                      ,a.[备注],a.仓位\r\n                  FROM [库存_车间退料子表] a where a.[退料单号]='" + SqlText(sno.ToString()) + "' ";
-                    DataTable dt1 = Maticsoft.DBUtility.DbHelperSQL.ExecuteDataSet(strsql).Tables[0];
+                    DataTable dt1 = DbHelperSQL.ExecuteDataSet(strsql).Tables[0];
                     for (int i = 0; i < dt1.Rows.Count; i++)
                     {
 
 
                         strsql = "";
 
-                        if (Maticsoft.DBUtility.DbHelperSQL.ifBaoHanHp(dt1.Rows[i]["货品编码"].ToString(), dt1.Rows[i]["仓位"].ToString()))
+                        if (DbHelperSQL.ifBaoHanHp(dt1.Rows[i]["货品编码"].ToString(), dt1.Rows[i]["仓位"].ToString()))
                         {
                             strsql = " insert into  [库存_现存量] ([货品编码]\r\n                                  ,[数量]\r\n                                  ,[备注],[仓库编号])  values ('" + SqlText(dt1.Rows[i]["货品编码"].ToString()) + "','" + SqlText(dt1.Rows[i]["数量"].ToString()) + "','" + SqlText(dt1.Rows[i]["备注"].ToString()) + "','" + SqlText(dt1.Rows[i]["仓位"].ToString()) + "') ";
                         }
@@ -407,7 +400,7 @@ namespace WindowsFormsApplication1.Stock
                         }
                         double number = Convert.ToDouble(dt1.Rows[i]["数量"].ToString());
                         strsql = strsql + " insert into [库存_出入库子表] ([出入库单号]\r\n                                  ,[货品编码]\r\n                                  ,[数量]\r\n                                  ,[备注]\r\n                                  ,[业务类型]\r\n                                  ,[操作日期] \r\n                                  ,[出库还是入库]\r\n                                  ,[操作人],仓位 ) values ('" + SqlText(sno) + "','" + SqlText(dt1.Rows[i]["货品编码"].ToString()) + "','" + number.ToString() + "','','委外退料',getdate(),'入库','" + SqlText(frmLogin.loginCardNo) + "','" + SqlText(dt1.Rows[i]["仓位"].ToString()) + "')";
-                        Maticsoft.DBUtility.DbHelperSQL.ExecuteNonQuery(strsql);
+                        DbHelperSQL.ExecuteNonQuery(strsql);
 
 
                     }

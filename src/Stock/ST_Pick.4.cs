@@ -3,7 +3,6 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
  
-using Microsoft.Reporting.WinForms;
 
 namespace WindowsFormsApplication1.Stock
 {

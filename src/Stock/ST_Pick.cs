@@ -9,7 +9,6 @@ namespace WindowsFormsApplication1.Stock
 {
     public partial class ST_Pick : Form
     {
-        private System.Windows.Forms.DataGridViewTextBoxColumn 领料单号;
 
         /// <summary>
         /// Extra filter that FetchDataByPage applies to the derived table. It is shared by all four

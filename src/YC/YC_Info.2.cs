@@ -2,23 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using ZQDB;
-using MyClass;
-using NPOI.HSSF.Util;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.HPSF;
-using NPOI.POIFS.FileSystem;
-using NPOI.HSSF.Extractor;
-using NPOI.SS.Formula.Eval;
-using NPOI.SS.Formula;
-using ica;
-using GUI_PhoneGraphics;
-using ZQDB.Module;
-using BasisDB;
-using BasisUI;
 using WindowsFormsApplication1.YC;
-using BasisPublic;
 
 namespace WindowsFormsApplication1.YC
 {

@@ -4,13 +4,89 @@ using System.Linq;
 using System.Windows.Forms;
 
 using System.Data.SqlClient;
-using System.Data.OleDb;
-using SQLDMO;
 
 namespace WindowsFormsApplication1.YC
 {
     public partial class YC_Info : Form
     {
+        public string QueryTJ = ""; //查询条件
+        private DataTable dt = new DataTable();
+
+        public YC_Info()
+        {
+            InitializeComponent();
+        }
+
+        private void YC_Info_Load(object sender, EventArgs e)
+        {
+            for (int y = DateTime.Now.Year - 5; y <= DateTime.Now.Year; y++)
+            {
+                cmbSelectYear.Items.Add(y.ToString());
+            }
+            cmbSelectYear.Text = DateTime.Now.Year.ToString();
+            cmbSelectMonth.Text = DateTime.Now.Month.ToString();
+            bind();
+        }
+
+        private void cmbSelect_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cmbSelectYear.Text != "" && cmbSelectMonth.Text != "")
+            {
+                bind();
+            }
+        }
+
+        /// <summary>
+        /// 所选月份的验厂工资, 姓名与部门取自员工信息; QueryTJ 筛选已载入的行
+        /// </summary>
+        public void bind()
+        {
+            if (cmbSelectYear.Text == "" || cmbSelectMonth.Text == "")
+            {
+                return;
+            }
+            DateTime month = Convert.ToDateTime(cmbSelectYear.Text + "-" + cmbSelectMonth.Text + "-01");
+            dt = DbHelperSQL.ExecuteDataSet(@"select A.*, B.[姓名] as 员工姓名, B.[部门] as 员工部门 from [验厂_工资表] A
+                left join [人事_员工信息] B on A.工号=B.工号 where A.[日期]>=@d1 and A.[日期]<@d2 order by A.工号",
+                new SqlParameter("@d1", month), new SqlParameter("@d2", month.AddMonths(1))).Tables[0];
+            dt.Columns["姓名"].ColumnName = "工资表姓名";
+            dt.Columns["部门"].ColumnName = "工资表部门";
+            dt.Columns["员工姓名"].ColumnName = "姓名";
+            dt.Columns["员工部门"].ColumnName = "部门";
+            DataView view = dt.DefaultView;
+            view.RowFilter = QueryTJ;
+            gv1.DataSource = view;
+            gv1.Columns["工资表姓名"].Visible = false;
+            gv1.Columns["工资表部门"].Visible = false;
+        }
+
+        /// <summary>
+        /// 生成所选月份的验厂工资: 先清理不需验厂的员工, 再逐个需验厂员工生成
+        /// </summary>
+        private void btnCreate_Click(object sender, EventArgs e)
+        {
+            CreateCommon();
+            DataTable emps = DbHelperSQL.ExecuteDataSet("select 工号 from [人事_员工信息] where 是否需验厂=@yc", new SqlParameter("@yc", "是")).Tables[0];
+            foreach (DataRow row in emps.Rows)
+            {
+                CreateGZ(row["工号"].ToString());
+            }
+            bind();
+            MessageBox.Show("生成完成!", "系统提示");
+        }
+
+        private void btnQuery_Click(object sender, EventArgs e)
+        {
+            Common.frmQuery frmQuerys = new Common.frmQuery(dt, QueryTJ, "YC_Info", "bind");
+            frmQuerys.Owner = this;
+            frmQuerys.Show();
+        }
+
+        private void btnExcel_Click(object sender, EventArgs e)
+        {
+            DbHelperSQL.SaveAsExcel(gv1, "验厂工资");
+        }
+
         private void CreateCommon()
         {
             // The date comes from the year and month combo boxes. DTEnd is the month's last day,
