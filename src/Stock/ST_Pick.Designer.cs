@@ -1500,7 +1500,7 @@ namespace WindowsFormsApplication1.Stock
             this.Name = "ST_Pick";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Tag = "60";
+            this.Tag = "84";
             this.Text = "领料单";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.Form_Load);
