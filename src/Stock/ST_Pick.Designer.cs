@@ -311,6 +311,7 @@ namespace WindowsFormsApplication1.Stock
             this.toolRefresh.Size = new System.Drawing.Size(52, 22);
             this.toolRefresh.Text = "刷新";
             this.toolRefresh.ToolTipText = "刷新";
+            this.toolRefresh.Click += new System.EventHandler(this.toolRefresh_Click);
             // 
             // toolPrint
             // 
@@ -386,6 +387,7 @@ namespace WindowsFormsApplication1.Stock
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(1184, 548);
             this.tabControl1.TabIndex = 0;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
@@ -792,6 +794,7 @@ namespace WindowsFormsApplication1.Stock
             this.btnQD.TabIndex = 10;
             this.btnQD.Text = "跳转";
             this.btnQD.UseVisualStyleBackColor = true;
+            this.btnQD.Click += new System.EventHandler(this.btnQD_Click);
             // 
             // label10
             // 
@@ -828,6 +831,7 @@ namespace WindowsFormsApplication1.Stock
             this.button1.TabIndex = 14;
             this.button1.Text = "首页";
             this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // btnUp
             // 
@@ -837,6 +841,7 @@ namespace WindowsFormsApplication1.Stock
             this.btnUp.TabIndex = 15;
             this.btnUp.Text = "上一页";
             this.btnUp.UseVisualStyleBackColor = true;
+            this.btnUp.Click += new System.EventHandler(this.btnUp_Click);
             // 
             // btnNext
             // 
@@ -846,6 +851,7 @@ namespace WindowsFormsApplication1.Stock
             this.btnNext.TabIndex = 16;
             this.btnNext.Text = "下一页";
             this.btnNext.UseVisualStyleBackColor = true;
+            this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
             // 
             // button2
             // 
@@ -855,6 +861,7 @@ namespace WindowsFormsApplication1.Stock
             this.button2.TabIndex = 17;
             this.button2.Text = "尾页";
             this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // lblHJ
             // 

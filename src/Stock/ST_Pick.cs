@@ -259,7 +259,7 @@ where A.[领料类型]='车间领料'
             // txt1 is the page size and txt2 the 1-based page number, so page 3 is passed as index
             // 2. Non-numeric text in either box throws here before any query runs.
             dt = DbHelperSQL.FetchDataByPage(strSQL, orderName, QueryTJ, Convert.ToInt32(this.txt1.Text),
-                              Convert.ToInt32(this.txt2.Text) - 1, ref count, ref ResultPageCount);
+                              Convert.ToInt32(this.txt2.Text) - 1, ref ResultPageCount, ref count);
 
             this.lb3.Text = ResultPageCount.ToString();
             this.lb2.Text = count.ToString();
@@ -430,7 +430,7 @@ where A.[退料类型]='车间退料' ";
             int count = 0;
             int ResultPageCount = 0;
             dt = DbHelperSQL.FetchDataByPage(strSQL, orderName, QueryTJ, Convert.ToInt32(this.txt1.Text),
-                              Convert.ToInt32(this.txt2.Text) - 1, ref count, ref ResultPageCount);
+                              Convert.ToInt32(this.txt2.Text) - 1, ref ResultPageCount, ref count);
 
             this.lb3.Text = ResultPageCount.ToString();
             this.lb2.Text = count.ToString();
@@ -543,7 +543,7 @@ where A.[退料类型]='车间退料' ";
             int count = 0;
             int ResultPageCount = 0;
             dt = DbHelperSQL.FetchDataByPage(strSQL, orderName, QueryTJ, Convert.ToInt32(this.txt1.Text),
-                              Convert.ToInt32(this.txt2.Text) - 1, ref count, ref ResultPageCount);
+                              Convert.ToInt32(this.txt2.Text) - 1, ref ResultPageCount, ref count);
 
             this.lb3.Text = ResultPageCount.ToString();
             this.lb2.Text = count.ToString();
@@ -647,7 +647,7 @@ where A.[退料类型]='车间退料' ";
             int count = 0;
             int ResultPageCount = 0;
             dt = DbHelperSQL.FetchDataByPage(strSQL, orderName, QueryTJ, Convert.ToInt32(this.txt1.Text),
-                              Convert.ToInt32(this.txt2.Text) - 1, ref count, ref ResultPageCount);
+                              Convert.ToInt32(this.txt2.Text) - 1, ref ResultPageCount, ref count);
 
             this.lb3.Text = ResultPageCount.ToString();
             this.lb2.Text = count.ToString();
@@ -711,7 +711,7 @@ where A.[退料类型]='车间退料' ";
 
         /// <summary>
         /// Opens a blank entry form for the active tab. The form is owned by this list so it can
-        /// refresh it after saving, and it is shown with the MDI parent as its owner window.
+        /// refresh it after saving.
         /// </summary>
         private void toolAdd_Click(object sender, EventArgs e)
         {
@@ -722,7 +722,7 @@ where A.[退料类型]='车间退料' ";
                         ST_PickSingle sg = new ST_PickSingle();
                         sg.WindowState = FormWindowState.Normal;
                         sg.Owner = this;
-                        sg.Show((Form)this.MdiParent);
+                        sg.Show();
                         break;
                     }
                 case 1:
@@ -730,7 +730,7 @@ where A.[退料类型]='车间退料' ";
                         ST_PickBackSingle sg = new ST_PickBackSingle();
                         sg.WindowState = FormWindowState.Normal;
                         sg.Owner = this;
-                        sg.Show((Form)this.MdiParent);
+                        sg.Show();
                         break;
                     }
                 case 2:
@@ -738,7 +738,7 @@ where A.[退料类型]='车间退料' ";
                         ST_PickWWSingle sg = new ST_PickWWSingle();
                         sg.WindowState = FormWindowState.Normal;
                         sg.Owner = this;
-                        sg.Show((Form)this.MdiParent);
+                        sg.Show();
                         break;
                     }
                 case 3:
@@ -746,7 +746,7 @@ where A.[退料类型]='车间退料' ";
                         ST_PickBackWWSingle sg = new ST_PickBackWWSingle();
                         sg.WindowState = FormWindowState.Normal;
                         sg.Owner = this;
-                        sg.Show((Form)this.MdiParent);
+                        sg.Show();
                         break;
                     }
 
@@ -773,7 +773,7 @@ where A.[退料类型]='车间退料' ";
                     sg.returnGuidId = gv1.CurrentRow.Cells["编号"].Value.ToString();
 
                     sg.Owner = this;
-                    sg.Show((Form)this.MdiParent);
+                    sg.Show();
                 }
             }
             else if (tabControl1.SelectedIndex == 1)
@@ -787,7 +787,7 @@ where A.[退料类型]='车间退料' ";
                     sg.returnGuidId = gv2.CurrentRow.Cells["编号1"].Value.ToString();
 
                     sg.Owner = this;
-                    sg.Show((Form)this.MdiParent);
+                    sg.Show();
                 }
             }
             else if (tabControl1.SelectedIndex == 2)
@@ -801,7 +801,7 @@ where A.[退料类型]='车间退料' ";
                     sg.returnGuidId = gv3.CurrentRow.Cells["编号3"].Value.ToString();
 
                     sg.Owner = this;
-                    sg.Show((Form)this.MdiParent);
+                    sg.Show();
                 }
             }
             else if (tabControl1.SelectedIndex == 3)
@@ -815,7 +815,7 @@ where A.[退料类型]='车间退料' ";
                     sg.returnGuidId = gv4.CurrentRow.Cells["编号4"].Value.ToString();
 
                     sg.Owner = this;
-                    sg.Show((Form)this.MdiParent);
+                    sg.Show();
                 }
             }
 
@@ -823,7 +823,59 @@ where A.[退料类型]='车间退料' ";
 
         }
 
+        private void toolRefresh_Click(object sender, EventArgs e)
+        {
+            bind();
+        }
 
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            txt2.Text = "1";
+            bind();
+        }
+
+        //首页
+        private void button1_Click(object sender, EventArgs e)
+        {
+            txt2.Text = "1";
+            bind();
+        }
+
+        //上一页
+        private void btnUp_Click(object sender, EventArgs e)
+        {
+            if (Convert.ToInt32(txt2.Text) > 1)
+            {
+                txt2.Text = (Convert.ToInt32(txt2.Text) - 1).ToString();
+            }
+            bind();
+        }
+
+        //下一页
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            if (Convert.ToInt32(txt2.Text) < Convert.ToInt32(lb3.Text))
+            {
+                txt2.Text = (Convert.ToInt32(txt2.Text) + 1).ToString();
+            }
+            bind();
+        }
+
+        //尾页
+        private void button2_Click(object sender, EventArgs e)
+        {
+            if (Convert.ToInt32(lb3.Text) > 0)
+            {
+                txt2.Text = lb3.Text;
+            }
+            bind();
+        }
+
+        //跳转
+        private void btnQD_Click(object sender, EventArgs e)
+        {
+            bind();
+        }
 
     }
 }

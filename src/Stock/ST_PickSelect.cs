@@ -281,7 +281,9 @@ where ab.领料类型='车间领料' and  ab.申请部门='" + sqlText(Convert.T
 
         private void button11_Click(object sender, EventArgs e)
         {
-
+            // Ends the edit of the current checkbox first, or button2's CommitEdit would put its
+            // unticked edit value back.
+            gv1.EndEdit();
             for (int i = 0; i < gv1.Rows.Count; i++)
             {
                 gv1.Rows[i].Cells["选择"].Value = true;
@@ -294,6 +296,7 @@ where ab.领料类型='车间领料' and  ab.申请部门='" + sqlText(Convert.T
         /// </summary>
         private void button6_Click(object sender, EventArgs e)
         {
+            gv1.EndEdit();
             for (int i = 0; i < gv1.Rows.Count; i++)
             {
                 gv1.Rows[i].Cells["选择"].Value = false;

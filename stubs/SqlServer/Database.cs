@@ -303,7 +303,7 @@ static class Database
             case "count": case "datediff": case "datepart": case "year": case "month": case "day": case "len": case "charindex": return new Col { Type = ColType.Int4 };
             case "count_big": return new Col { Type = ColType.Int8 };
             case "getdate": case "dateadd": return new Col { Type = ColType.DateTime };
-            case "isnull": return args.Count > 0 ? Hint(args[0]) ?? (args.Count > 1 ? Hint(args[1]) : null) : null;
+            case "isnull": return args.Count > 0 ? Hint(args[0]) : null;
         }
         return null;
     }
