@@ -60,7 +60,7 @@ namespace WindowsFormsApplication1.Sale
                             left join [人事_员工信息] C on A.修改人=C.工号
                             left join [人事_员工信息] D on A.审核人=D.工号
 
-                    where A.退货单号='" + id + @"' ";
+                    where A.编号='" + id + @"' ";
                 DataTable dt = DbHelperSQL.ExecuteDataSet(sql).Tables[0];
                 if (dt.Rows.Count > 0)
                 {
@@ -152,7 +152,7 @@ namespace WindowsFormsApplication1.Sale
                 return 0;
             }
             string sql = "";
-            if (DbHelperSQL.ExecuteScalar("select count(0) from [销售_退货主表] where  退货单号<>'" + id + "' and [退货单号] = " + CommonUtil.QuotedToDBStr(txtTHDH.Text.Trim())) != "0")
+            if (DbHelperSQL.ExecuteScalar("select count(0) from [销售_退货主表] where  编号<>'" + id + "' and [退货单号] = " + CommonUtil.QuotedToDBStr(txtTHDH.Text.Trim())) != "0")
             {
                 MessageBox.Show("退货单号错误:该单号已经使用,请重新输入!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return 0;

@@ -67,38 +67,40 @@ namespace WindowsFormsApplication1.Sale
         {
             // All seven radio buttons sit directly on the form, so they form one group and at most
             // one is checked. rb1 starts checked.
+            string price = "";
             if (this.rb1.Checked)
             {
-                this.txtMaxPrice.Text.Trim();
+                price = this.txtMaxPrice.Text.Trim();
             }
             else if (this.rb2.Checked)
             {
-                this.txtMinPrice.Text.Trim();
+                price = this.txtMinPrice.Text.Trim();
             }
             else if (this.rb3.Checked)
             {
-                this.txtPrice1.Text.Trim();
+                price = this.txtPrice1.Text.Trim();
             }
             else if (this.rb4.Checked)
             {
-                this.txtPrice2.Text.Trim();
+                price = this.txtPrice2.Text.Trim();
             }
             else if (this.rb5.Checked)
             {
-                this.txtPrice3.Text.Trim();
+                price = this.txtPrice3.Text.Trim();
             }
             else if (this.rb6.Checked)
             {
-                this.txtPrice4.Text.Trim();
+                price = this.txtPrice4.Text.Trim();
             }
             else if (this.rb7.Checked)
             {
-                this.txtPrice5.Text.Trim();
+                price = this.txtPrice5.Text.Trim();
             }
 
-            // The cast succeeds only when Owner is an SA_OrderSingle or null. Any other owner form
-            // throws InvalidCastException.
+            // The owner must be the SA_OrderSingle that opened this form: the price goes to its line
+            // currentRowIndex.
             SA_OrderSingle owner = (SA_OrderSingle)this.Owner;
+            owner.getReturnPric(this.currentRowIndex, price);
             this.Close();
         }
 

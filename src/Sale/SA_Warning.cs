@@ -42,7 +42,19 @@ namespace WindowsFormsApplication1.Sale
 
         public void bind()
         {
-            string strWhere = "";
+            // 交货日期已到而未发完的销售订单明细: 累计发货数量(销售_发货子单)小于订货数量。
+            string strWhere = @" select a.[编号],a.[销售单号] as 订单号,b.[客户编号],c.[名称] as 客户名称
+                      ,a.[存货编码] as 货品编码,d.[货品名称],d.[规格]
+                      ,a.[订货数量],isnull(e.[发货数量],0) as 已发数量,a.[订货数量]-isnull(e.[发货数量],0) as 未发数量
+                      ,a.[交货日期],a.[备注]
+                  from [销售_订单子表] a left join [销售_订单主表] b on a.[销售单号]=b.[订单号]
+                  left join [销售_客户档案] c on b.[客户编号]=c.[客户编码]
+                  left join [生产_货品物料] d on a.[存货编码]=d.[货品编码]
+                  left join (select [销售单号],[存货编码],sum([发货数量]) as 发货数量
+                               from [销售_发货子单] group by [销售单号],[存货编码]) e
+                         on a.[销售单号]=e.[销售单号] and a.[存货编码]=e.[存货编码]
+                 where a.[交货日期]<=getdate() and isnull(e.[发货数量],0)<a.[订货数量]
+                 order by a.[交货日期],a.[销售单号] ";
             this.dt = DbHelperSQL.ExecuteDataSet(strWhere).Tables[0];
             DataView defaultView = this.dt.DefaultView;
             // The filter works on the view, not the query, so it only narrows rows already loaded.
