@@ -235,7 +235,7 @@ namespace WindowsFormsApplication1.Stock {
                 sPortInOrOutSQLs.Add(sPortInOrOutSQL);
                 for (int i = 0; i < gv1.Rows.Count - 1; i++) {
                     if ((gv1.Rows[i].Cells["货品编码"].Value != null) && (gv1.Rows[i].Cells["货品编码"].Value.ToString() != "")) {
-                        sPortInOrOutSQL = "INSERT INTO [库存_采购退货子表]\r\n                                   ([退货单号]\r\n                                   ,[货品编码]\r\n                                   ,[数量]\r\n                                   ,[备注],采购订单,[仓位],[采购订单子编码] )\r\n                             VALUES\r\n                                   (" + CommonUtil.QuotedToDBStr(this.txtDH.Text.Trim()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["货品编码"].Value.ToString()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["数量"].Value.ToString()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["备注"].Value.ToString()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["采购订单"].Value.ToString()) + "\r\n                                    ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["仓位编码"].Value.ToString()) + "\r\n                                    ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["采购子编号"].Value.ToString()) + "\r\n                                    )";
+                        sPortInOrOutSQL = "INSERT INTO [库存_采购退货子表]\r\n                                   ([退货单号]\r\n                                   ,[货品编码]\r\n                                   ,[数量]\r\n                                   ,[备注],采购订单,[仓位],[采购订单子编码] )\r\n                             VALUES\r\n                                   (" + CommonUtil.QuotedToDBStr(this.txtDH.Text.Trim()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["货品编码"].Value.ToString()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["数量"].Value.ToString()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(Convert.ToString(gv1.Rows[i].Cells["备注"].Value)) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(Convert.ToString(gv1.Rows[i].Cells["采购订单"].Value)) + "\r\n                                    ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["仓位编码"].Value.ToString()) + "\r\n                                    ," + CommonUtil.QuotedToDBStr(Convert.ToString(gv1.Rows[i].Cells["采购子编号"].Value)) + "\r\n                                    )";
                         sPortInOrOutSQLs.Add(sPortInOrOutSQL);
                     }
                 }
@@ -251,7 +251,7 @@ namespace WindowsFormsApplication1.Stock {
                 sPortInOrOutSQLs.Add(sPortInOrOutSQL);
                 for (int i = 0; i < gv1.Rows.Count - 1; i++) {
                     if ((gv1.Rows[i].Cells["货品编码"].Value != null) && (gv1.Rows[i].Cells["货品编码"].Value.ToString() != "")) {
-                        sPortInOrOutSQL = "INSERT INTO [库存_采购退货子表]\r\n                                   ([退货单号]\r\n                                   ,[货品编码]\r\n                                   ,[数量]\r\n                                   ,[备注],采购订单,仓位,[采购订单子编码])\r\n                             VALUES\r\n                                   (" + CommonUtil.QuotedToDBStr(this.txtDH.Text.Trim()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["货品编码"].Value.ToString()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["数量"].Value.ToString()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["备注"].Value.ToString()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["采购订单"].Value.ToString()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["仓位编码"].Value.ToString()) + "\r\n                                    ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["采购子编号"].Value.ToString()) + "\r\n                                    )";
+                        sPortInOrOutSQL = "INSERT INTO [库存_采购退货子表]\r\n                                   ([退货单号]\r\n                                   ,[货品编码]\r\n                                   ,[数量]\r\n                                   ,[备注],采购订单,仓位,[采购订单子编码])\r\n                             VALUES\r\n                                   (" + CommonUtil.QuotedToDBStr(this.txtDH.Text.Trim()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["货品编码"].Value.ToString()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["数量"].Value.ToString()) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(Convert.ToString(gv1.Rows[i].Cells["备注"].Value)) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(Convert.ToString(gv1.Rows[i].Cells["采购订单"].Value)) + "\r\n                                   ," + CommonUtil.QuotedToDBStr(gv1.Rows[i].Cells["仓位编码"].Value.ToString()) + "\r\n                                    ," + CommonUtil.QuotedToDBStr(Convert.ToString(gv1.Rows[i].Cells["采购子编号"].Value)) + "\r\n                                    )";
                         sPortInOrOutSQLs.Add(sPortInOrOutSQL);
                     }
                 }
@@ -362,7 +362,7 @@ namespace WindowsFormsApplication1.Stock {
                 }
                 this.btnShow.Visible = false;
                 if (this.gv1.CurrentCell.OwningColumn.Name == "货品编码") {
-                    this.btnShow.Visible = false;
+                    this.btnShow.Visible = true;
                     this.btnShow.Left = this.gv1.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true).Right - 26;
                     this.btnShow.Top = this.gv1.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true).Top;
                     this.gv1.Controls.Add(this.btnShow);
@@ -468,6 +468,7 @@ namespace WindowsFormsApplication1.Stock {
         }
 
         public void getReturnUserCode(string currentRowIndex, string hpCode) {
+            this.gv1.CurrentCell = null;
             this.gv1.AllowUserToAddRows = false;
             string sql = @"SELECT a.[编号] 
                     ,a.[货品编码] 
@@ -504,6 +505,7 @@ namespace WindowsFormsApplication1.Stock {
         }
 
         public void getReturnUserCode1(string currentRowIndex, string hpCode, string yh, string dj, string cgd, string cgzbm) {
+            this.gv1.CurrentCell = null;
             this.gv1.AllowUserToAddRows = false;
             double jin = Convert.ToDouble(yh) * Convert.ToDouble(dj);
             string sql = @"SELECT a.[编号] 
