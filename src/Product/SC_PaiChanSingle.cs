@@ -66,7 +66,9 @@ namespace WindowsFormsApplication1.Product
                     // Both dates must be present. An empty value makes Convert.ToDateTime throw.
                     dtp1.Value = Convert.ToDateTime(dt.Rows[0]["开工日期"].ToString());
                     dtp2.Value = Convert.ToDateTime(dt.Rows[0]["完工日期"].ToString());
-                    cmbDept.SelectedValue = dt.Rows[0]["部门"].ToString();
+                    // The list holds 编号 as int, and Mono matches SelectedValue with Equals, so a
+                    // string would select nothing.
+                    cmbDept.SelectedValue = Convert.ToInt32(dt.Rows[0]["部门"].ToString());
                     txtGYFS.Text = dt.Rows[0]["供应方式"].ToString();
                     // An empty stored warehouse leaves the combo at its bound default.
                     if (dt.Rows[0]["入库仓位"].ToString() != "")
@@ -448,7 +450,7 @@ namespace WindowsFormsApplication1.Product
                 {
                     // The view gives the workshop by name, and the combo is keyed by department
                     // number.
-                    cmbDept.SelectedValue = DbHelperSQL.ExecuteScalar("select 编号 from [系统_部门机构] where 部门名称='" + SqlText(dt.Rows[0]["生产车间"].ToString()) + "'");
+                    cmbDept.SelectedValue = Convert.ToInt32(DbHelperSQL.ExecuteScalar("select 编号 from [系统_部门机构] where 部门名称='" + SqlText(dt.Rows[0]["生产车间"].ToString()) + "'"));
                 }
             }
             dt.Dispose();
