@@ -4,6 +4,8 @@
 # (under xvfb-run when there is no display). The stand-in stops when the program exits.
 set -euo pipefail
 cd "$(dirname "$0")"
+gcc -shared -fPIC -o stubs/SynIDCardAPI/libSynIDCardAPI.so stubs/SynIDCardAPI/SynIDCardAPI.c
+export LD_LIBRARY_PATH="$PWD/stubs/SynIDCardAPI${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 dotnet build stubs/SqlServer -o .build/sqlserver -v q -nologo
 dotnet build src -v q -nologo
 : > .build/sqlserver.log

@@ -72,7 +72,8 @@ namespace WindowsFormsApplication1.Common
                 double CCsl = 0;
                 DataTable dt3 = DbHelperSQL.ExecuteDataSet(@"SELECT A.[工序编码]  ,A.[工序名称],isnull(B.数量,0) as 产量 ,isnull(C.[期初工数],0) as 期初工数 FROM [生产_工序流程] A
                             left join (SELECT[工序编码] ,sum([数量]) as 数量 FROM [人事_工资_工数] where 1=1  group by [工序编码]  ) B on A.工序编码=B.工序编码
-                            left join  ( select * from [人事_工资_工数期初] where 货季='2014' ) C on A.[工序编码]=C.[工序编码] \r\n                            where A.工序编码='" + SqlText(id) + "' ").Tables[0];
+                            left join  ( select * from [人事_工资_工数期初] where 货季='2014' ) C on A.[工序编码]=C.[工序编码] 
+                            where A.工序编码='" + SqlText(id) + "' ").Tables[0];
 
                 if (dt3.Rows.Count != 0)
                 {

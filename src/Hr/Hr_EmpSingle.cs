@@ -584,7 +584,9 @@ namespace WindowsFormsApplication1.Hr
             }
             else
             {
-                tbCardNo.Text = Convert.ToString(Convert.ToInt32(DbHelperSQL.ExecuteScalar("SELECT  max([工号])  FROM [人事_员工信息] where 工号<>'admin'  ")) + 1);
+                // With no employee but admin the max is empty: numbering starts at 1.
+                string maxNo = DbHelperSQL.ExecuteScalar("SELECT  max([工号])  FROM [人事_员工信息] where 工号<>'admin'  ");
+                tbCardNo.Text = Convert.ToString((maxNo == "" ? 0 : Convert.ToInt32(maxNo)) + 1);
             }
             
             if (id != "")               //修改

@@ -1,0 +1,135 @@
+namespace WindowsFormsApplication1.Salary
+{
+    partial class GX_TP
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle alternatingRowStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle defaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            this.gv1 = new System.Windows.Forms.DataGridView();
+            this.tls1 = new System.Windows.Forms.ToolStrip();
+            this.toolAdd = new System.Windows.Forms.ToolStripButton();
+            this.toolEdit = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolQuery = new System.Windows.Forms.ToolStripButton();
+            this.toolRefresh = new System.Windows.Forms.ToolStripButton();
+            ((System.ComponentModel.ISupportInitialize)(this.gv1)).BeginInit();
+            this.tls1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // gv1
+            // 
+            this.gv1.AllowUserToAddRows = false;
+            this.gv1.AllowUserToDeleteRows = false;
+            alternatingRowStyle.BackColor = System.Drawing.Color.FromArgb(238, 248, 255);
+            this.gv1.AlternatingRowsDefaultCellStyle = alternatingRowStyle;
+            this.gv1.BackgroundColor = System.Drawing.Color.White;
+            this.gv1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            defaultCellStyle.BackColor = System.Drawing.SystemColors.Window;
+            defaultCellStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            defaultCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+            defaultCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            defaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            this.gv1.DefaultCellStyle = defaultCellStyle;
+            this.gv1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gv1.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+            this.gv1.Location = new System.Drawing.Point(0, 25);
+            this.gv1.Name = "gv1";
+            this.gv1.RowHeadersWidth = 15;
+            this.gv1.RowTemplate.Height = 23;
+            this.gv1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.gv1.Size = new System.Drawing.Size(900, 518);
+            this.gv1.TabIndex = 1;
+            // 
+            // tls1
+            // 
+            this.tls1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolAdd,
+            this.toolEdit,
+            this.toolStripSeparator1,
+            this.toolQuery,
+            this.toolRefresh});
+            this.tls1.Location = new System.Drawing.Point(0, 0);
+            this.tls1.Name = "tls1";
+            this.tls1.Size = new System.Drawing.Size(900, 25);
+            this.tls1.TabIndex = 0;
+            // 
+            // toolAdd
+            // 
+            this.toolAdd.Image = global::WindowsFormsApplication1.Properties.Resources.增加1;
+            this.toolAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolAdd.Name = "toolAdd";
+            this.toolAdd.Size = new System.Drawing.Size(51, 22);
+            this.toolAdd.Text = "新增";
+            this.toolAdd.Click += new System.EventHandler(this.toolAdd_Click);
+            // 
+            // toolEdit
+            // 
+            this.toolEdit.Image = global::WindowsFormsApplication1.Properties.Resources.编辑1;
+            this.toolEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolEdit.Name = "toolEdit";
+            this.toolEdit.Size = new System.Drawing.Size(51, 22);
+            this.toolEdit.Text = "修改";
+            this.toolEdit.Click += new System.EventHandler(this.toolEdit_Click);
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
+            // 
+            // toolQuery
+            // 
+            this.toolQuery.Image = global::WindowsFormsApplication1.Properties.Resources.筛选1;
+            this.toolQuery.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolQuery.Name = "toolQuery";
+            this.toolQuery.Size = new System.Drawing.Size(51, 22);
+            this.toolQuery.Text = "筛选";
+            this.toolQuery.Click += new System.EventHandler(this.toolQuery_Click);
+            // 
+            // toolRefresh
+            // 
+            this.toolRefresh.Image = global::WindowsFormsApplication1.Properties.Resources.刷新1;
+            this.toolRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolRefresh.Name = "toolRefresh";
+            this.toolRefresh.Size = new System.Drawing.Size(51, 22);
+            this.toolRefresh.Text = "刷新";
+            this.toolRefresh.Click += new System.EventHandler(this.toolRefresh_Click);
+            // 
+            // GX_TP
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(900, 543);
+            this.Controls.Add(this.gv1);
+            this.Controls.Add(this.tls1);
+            this.Name = "GX_TP";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "工资特批";
+            this.Load += new System.EventHandler(this.GX_TP_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.gv1)).EndInit();
+            this.tls1.ResumeLayout(false);
+            this.tls1.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.DataGridView gv1;
+        private System.Windows.Forms.ToolStrip tls1;
+        private System.Windows.Forms.ToolStripButton toolAdd;
+        private System.Windows.Forms.ToolStripButton toolEdit;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripButton toolQuery;
+        private System.Windows.Forms.ToolStripButton toolRefresh;
+    }
+}
