@@ -1443,7 +1443,7 @@ GO
 INSERT INTO [系统_功能模块] ([编号], [功能名称], [父编号], [排列顺序]) VALUES (84, N'车间领料', 3, 84)
 GO
 
--- 61: ST_Arrival (proposed id: ST_ArrivalBackSingle.setOrderUserPrivateOther reads Owner.Tag; ST_Arrival sets no Tag yet)
+-- 61: ST_Arrival (Tag "61" in ST_Arrival.Designer.cs; ST_ArrivalBackSingle.setOrderUserPrivateOther reads Owner.Tag)
 INSERT INTO [系统_功能模块] ([编号], [功能名称], [父编号], [排列顺序]) VALUES (61, N'采购到货', 3, 61)
 GO
 

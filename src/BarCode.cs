@@ -27,9 +27,9 @@ namespace WindowsFormsApplication1
             Pen pen2 = new Pen(Brushes.White);
             pen.Width = 1f;
             pen2.Width = 1f;
-            // The bitmap is only 98 by 15 pixels, while bars run from y=1 to y=41 and captions sit
-            // at y=44, so most of the drawing falls outside the saved image.
-            Bitmap image = new Bitmap(98, 15);
+            // Bars run from y=1 to y=41 and captions sit at y=44, so the bitmap is as tall as
+            // get25's.
+            Bitmap image = new Bitmap(200, 100);
             Graphics graphics = Graphics.FromImage(image);
             graphics.Clear(Color.White);
             Hashtable hashtable = new Hashtable();
@@ -101,12 +101,10 @@ namespace WindowsFormsApplication1
             {
                 graphics.DrawString("存在不允许的字符", new Font("宋体", 5f), Brushes.Black, new PointF(0f, 50f));
                 graphics.Dispose();
-                // The image is saved by relative name into the current directory, while the
-                // returned path is built from the startup path; the two match only when the
-                // current directory is the startup folder.
-                image.Save("11.jpg");
+                // The image is saved to the path it returns, in the startup folder.
                 string jpgfilename =
                 Application.StartupPath + "\\11.jpg";
+                image.Save(jpgfilename);
                 return jpgfilename;
             }
 
@@ -150,9 +148,9 @@ namespace WindowsFormsApplication1
                 }
             }
             graphics.Dispose();//释放画图句柄
-            image.Save("11.jpg");
             string jpgfilename2 =
             Application.StartupPath + "\\11.jpg";
+            image.Save(jpgfilename2);
 
             return jpgfilename2;
         }
@@ -210,9 +208,9 @@ namespace WindowsFormsApplication1
             {
                 graphics.DrawString("存在不允许的字符", new Font("宋体", 5f), Brushes.Black, new PointF(0f, 50f));
                 graphics.Dispose();
-                image.Save("11.jpg");
                 string jpgfilename =
                 Application.StartupPath + "\\11.jpg";
+                image.Save(jpgfilename);
                 return jpgfilename;
             }
 
@@ -316,9 +314,9 @@ namespace WindowsFormsApplication1
             }
             graphics.DrawString(s, new Font("宋体", 10), Brushes.Black, new PointF(0f, yp1 + h + 2));
             graphics.Dispose();//释放画图句柄
-            image.Save("11.jpg");
             string jpgfilename2 =
             Application.StartupPath + "\\11.jpg";
+            image.Save(jpgfilename2);
             return jpgfilename2;
         }
 

@@ -1518,7 +1518,7 @@ namespace WindowsFormsApplication1
                 for (int count = 0; count < dgv.Columns.Count; count++)
                 {
                     DataColumn column = new DataColumn(dgv.Columns[count].Name.ToString());
-                    if (dgv.Rows[0].Cells[count].Value != null)
+                    if (dgv.Rows[0].Cells[count].Value != null && !Convert.IsDBNull(dgv.Rows[0].Cells[count].Value))
                     {
                         column.DataType = Type.GetType(dgv.Rows[0].Cells[count].Value.GetType().ToString());
                     }
@@ -1527,11 +1527,11 @@ namespace WindowsFormsApplication1
 
                 for (int count = 0; count < dgv.Rows.Count; count++)
                 {
-
+                    if (dgv.Rows[count].IsNewRow) continue;
                     DataRow row = table.NewRow();
                     for (int countsub = 0; countsub < dgv.Columns.Count; countsub++)
                     {
-                        if (dgv.Rows[count].Cells[countsub].Value != null)
+                        if (dgv.Rows[count].Cells[countsub].Value != null && !Convert.IsDBNull(dgv.Rows[count].Cells[countsub].Value))
                         {
                             try
                             {
@@ -1545,7 +1545,7 @@ namespace WindowsFormsApplication1
                         }
                         else
                         {
-                            row[countsub] = Convert.ToString("");
+                            row[countsub] = DBNull.Value;
                         }
                     }
                     table.Rows.Add(row);

@@ -681,13 +681,14 @@ namespace WindowsFormsApplication1.Common
 
         /// <summary>
         /// Moving in the field list switches the editor to that field. CurrentRow is null when the
-        /// grid has no current row.
+        /// grid has no current row. Under Mono the first added row becomes current before its values
+        /// are set, so empty cells read as "" and frmQuery_Load selects the first field afterwards.
         /// </summary>
         private void dvField_CurrentCellChanged(object sender, EventArgs e)
         {
             if (this.gvField.CurrentRow != null)
             {
-                this.selectField(this.gvField.CurrentRow.Cells["条件字段"].Value.ToString(), this.gvField.CurrentRow.Cells["字段格式"].Value.ToString());
+                this.selectField(Convert.ToString(this.gvField.CurrentRow.Cells["条件字段"].Value), Convert.ToString(this.gvField.CurrentRow.Cells["字段格式"].Value));
             }
         }
 
@@ -713,6 +714,7 @@ namespace WindowsFormsApplication1.Common
             }
             this.gvField.Columns["条件字段"].Width = 120;
             this.gvField.Columns["字段格式"].Visible = false;
+            this.dvField_CurrentCellChanged(null, null);
             this.gvResult.Columns.Add("条件字段", "条件字段");
             this.gvResult.Columns.Add("操作符号", "操作符号");
             this.gvResult.Columns.Add("比较值", "比较值");
@@ -1038,8 +1040,8 @@ namespace WindowsFormsApplication1.Common
         }
 
         /// <summary>
-        /// Compares the type's full name. String shows the text panel, Int32 or Double the number
-        /// range, and DateTime the date range. For any other type the panels keep the visibility
+        /// Compares the type's full name. String shows the text panel, Int32, Double or Decimal the
+        /// number range, and DateTime the date range. For any other type the panels keep the visibility
         /// they already had. The trailing full-width colon on the label is what button4_Click
         /// strips.
         /// </summary>
@@ -1053,7 +1055,7 @@ namespace WindowsFormsApplication1.Common
                 this.panel2.Visible = false;
                 this.panel3.Visible = false;
             }
-            else if ((str == "System.Int32") || (str == "System.Double"))
+            else if ((str == "System.Int32") || (str == "System.Double") || (str == "System.Decimal"))
             {
                 this.panel1.Visible = false;
                 this.panel2.Visible = true;
