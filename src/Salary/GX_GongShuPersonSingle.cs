@@ -16,7 +16,7 @@ namespace WindowsFormsApplication1.Salary
         /// <summary>
         /// 按工序编码和数量打开排产选择
         /// </summary>
-        private void button4_Click(object sender, EventArgs e)
+        protected void button4_Click(object sender, EventArgs e)
         {
             if (txtGXBM.Text.Trim() == "")
             {
