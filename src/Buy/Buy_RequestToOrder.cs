@@ -349,6 +349,9 @@ namespace WindowsFormsApplication1.Buy
                     }
                     this.btnShow.Visible = false;
                 }
+                // Mono keeps a read-only column's cells locked though a cell is unlocked here
+                // (.NET opens the column and locks its other cells): open it for that cell.
+                if (!gv1.CurrentCell.ReadOnly) gv1.CurrentCell.OwningColumn.ReadOnly = false;
             }
             catch {
             }
@@ -456,6 +459,9 @@ namespace WindowsFormsApplication1.Buy
         /// </summary>
         public void getReturnUserCode(string currentRowIndex, string supCode,string supName,string dj,string bsl)
         {
+            // Mono keeps the supplier cell in edit under the picker, and ending that edit later
+            // writes the editor's old text back over the pick: end it before the pick is set.
+            gv1.EndEdit();
             gv1.Rows[Convert.ToInt32(currentRowIndex)].Cells["供应商编码"].Value = supCode;
             gv1.Rows[Convert.ToInt32(currentRowIndex)].Cells["供应商名称"].Value = supName;
 

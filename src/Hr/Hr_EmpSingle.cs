@@ -627,8 +627,10 @@ namespace WindowsFormsApplication1.Hr
                     tbXZZ.Text = dt1.Rows[0]["现住址"].ToString();
                     cbXL.Text = dt1.Rows[0]["学历"].ToString();
                     tbZC.Text = dt1.Rows[0]["职称"].ToString();
-                    cbBM.SelectedValue = dt1.Rows[0]["部门"].ToString();
-                    cbZW.SelectedValue = dt1.Rows[0]["职务"].ToString();
+                    // The lists hold 编号 as int, and Mono matches SelectedValue with Equals, so a
+                    // string would select nothing (.NET converts it).
+                    cbBM.SelectedValue = Convert.ToInt32(dt1.Rows[0]["部门"].ToString());
+                    cbZW.SelectedValue = Convert.ToInt32(dt1.Rows[0]["职务"].ToString());
                     tbZC1.Text = dt1.Rows[0]["专长与技能证书"].ToString();
                     cbYGFS.Text = dt1.Rows[0]["用工形式"].ToString();
                     cbQDFS.Text = dt1.Rows[0]["签订方式"].ToString();
@@ -644,7 +646,7 @@ namespace WindowsFormsApplication1.Hr
                     //绑定员工类别
                     if (dt1.Rows[0]["员工类别"].ToString() != "")
                     {
-                        cbYGLB.SelectedValue = dt1.Rows[0]["员工类别"].ToString();
+                        cbYGLB.SelectedValue = Convert.ToInt32(dt1.Rows[0]["员工类别"].ToString());
                     }
                     cbZZMM.Text = dt1.Rows[0]["政治面貌"].ToString();
                     cbSFZX.Text = dt1.Rows[0]["是否住宿"].ToString();

@@ -854,6 +854,9 @@ namespace WindowsFormsApplication1.Product
 
         private void button18_Click(object sender, EventArgs e)//全选
         {
+            // Mono commits the current check box's pending edit over the value set here: end
+            // the edit first.
+            gv1.EndEdit();
             for (int i = 0; i < gv1.Rows.Count; i++)
             {
 
@@ -869,6 +872,9 @@ namespace WindowsFormsApplication1.Product
         /// </summary>
         private void button17_Click(object sender, EventArgs e)//反选
         {
+            // Mono commits the current check box's pending edit over the value set here: end
+            // the edit first.
+            gv1.EndEdit();
             for (int i = 0; i < gv1.Rows.Count; i++)
             {
 

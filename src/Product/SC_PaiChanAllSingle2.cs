@@ -357,6 +357,9 @@ namespace WindowsFormsApplication1.Product
 
         private void button18_Click(object sender, EventArgs e)
         {
+            // Mono commits the current check box's pending edit over the value set here: end
+            // the edit first.
+            gv1.EndEdit();
             for (int i = 0; i < gv1.Rows.Count; i++)
             {
                 gv1.Rows[i].Cells["选择"].Value = true;
@@ -367,6 +370,9 @@ namespace WindowsFormsApplication1.Product
 
         private void button17_Click(object sender, EventArgs e)
         {
+            // Mono commits the current check box's pending edit over the value set here: end
+            // the edit first.
+            gv1.EndEdit();
             for (int i = 0; i < gv1.Rows.Count; i++)
             {
                 gv1.Rows[i].Cells["选择"].Value = false;

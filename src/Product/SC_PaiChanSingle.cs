@@ -423,9 +423,9 @@ namespace WindowsFormsApplication1.Product
             }
              
             string wherestr = "";
-            // When the plan read here is not virtual, the item list is limited to items with
-            // in-house demand (自制<>0) in the chosen master plan's requirements.
-            if (DbHelperSQL.ExecuteScalar("SELECT [是否虚拟] FROM [生产_主生产计划] where 主生产计划单号='0000000062' ") == "否")
+            // When the chosen plan is not virtual, the item list is limited to items with
+            // in-house demand (自制<>0) in its requirements.
+            if (Convert.ToString(DbHelperSQL.ExecuteScalar("SELECT [是否虚拟] FROM [生产_主生产计划] where 主生产计划单号=@plan", new SqlParameter("@plan", txtMainPlan.Text.Trim()))) == "否")
             {
                 wherestr = " and  A.货品编码 in (SELECT [货品编码]  FROM [生产_物料需求计划] where 主生产计划='" + SqlText(txtMainPlan.Text.Trim()) + "' and 自制<>0) ";
             }

@@ -321,6 +321,9 @@ namespace WindowsFormsApplication1.Product
                 {
                     gv1.CurrentCell.ReadOnly = false;
                 }
+                // Mono keeps a read-only column's cells locked though a cell is unlocked here
+                // (.NET opens the column and locks its other cells): open it for that cell.
+                if (!gv1.CurrentCell.ReadOnly) gv1.CurrentCell.OwningColumn.ReadOnly = false;
              
             }
             catch

@@ -310,6 +310,9 @@ left join (select sum(数量) as 数量,计划单号,货品编码 from [View_库
                         gv1.CurrentCell.ReadOnly = false;
                     }
                 } while (false);
+                // Mono keeps a read-only column's cells locked though a cell is unlocked here
+                // (.NET opens the column and locks its other cells): open it for that cell.
+                if (!gv1.CurrentCell.ReadOnly) gv1.CurrentCell.OwningColumn.ReadOnly = false;
             }
             catch { }
         }

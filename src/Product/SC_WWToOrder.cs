@@ -444,6 +444,9 @@ namespace WindowsFormsApplication1.Product
 
                     btnShow.Visible = false;
                 }
+                // Mono keeps a read-only column's cells locked though a cell is unlocked here
+                // (.NET opens the column and locks its other cells): open it for that cell.
+                if (!gv1.CurrentCell.ReadOnly) gv1.CurrentCell.OwningColumn.ReadOnly = false;
 
 
 

@@ -638,17 +638,19 @@ namespace WindowsFormsApplication1.Sale
 					this.txtShort.Text = dtable.Rows[0]["简称"].ToString();
 					// A blank stored value is skipped, so the combo keeps whatever selection
 					// binding left it with.
+					// The lookups hold 编号 as int, and Mono matches SelectedValue with Equals, so a
+					// string would select nothing (.NET converts it).
 					if (dtable.Rows[0]["国家编码"].ToString() != "")
 					{
-						this.cmbCountryCode.SelectedValue = dtable.Rows[0]["国家编码"].ToString();
+						this.cmbCountryCode.SelectedValue = Convert.ToInt32(dtable.Rows[0]["国家编码"].ToString());
 					}
 					if (dtable.Rows[0]["行业"].ToString() != "")
 					{
-						this.cmbXY.SelectedValue = dtable.Rows[0]["行业"].ToString();
+						this.cmbXY.SelectedValue = Convert.ToInt32(dtable.Rows[0]["行业"].ToString());
 					}
 					if (dtable.Rows[0]["地区"].ToString() != "")
 					{
-						this.cmbArea.SelectedValue = dtable.Rows[0]["地区"].ToString();
+						this.cmbArea.SelectedValue = Convert.ToInt32(dtable.Rows[0]["地区"].ToString());
 					}
 					this.txtAddr.Text = dtable.Rows[0]["地址"].ToString();
 					this.txtPost.Text = dtable.Rows[0]["邮政编码"].ToString();
@@ -660,21 +662,22 @@ namespace WindowsFormsApplication1.Sale
 					this.txtEmail.Text = dtable.Rows[0]["邮件"].ToString();
 					this.txtUrl.Text = dtable.Rows[0]["网站"].ToString();
 					this.txtGoodsAddr.Text = dtable.Rows[0]["送货地址"].ToString();
+					this.txtTax.Text = dtable.Rows[0]["税率"].ToString();
 					if (dtable.Rows[0]["客户级别"].ToString() != "")
 					{
-						this.cmbLevel.SelectedValue = dtable.Rows[0]["客户级别"].ToString();
+						this.cmbLevel.SelectedValue = Convert.ToInt32(dtable.Rows[0]["客户级别"].ToString());
 					}
 					if (dtable.Rows[0]["付款方式"].ToString() != "")
 					{
-						this.cmbPayType.SelectedValue = dtable.Rows[0]["付款方式"].ToString();
+						this.cmbPayType.SelectedValue = Convert.ToInt32(dtable.Rows[0]["付款方式"].ToString());
 					}
 					if (dtable.Rows[0]["结算方式"].ToString() != "")
 					{
-						this.cmbJSFS.SelectedValue = dtable.Rows[0]["结算方式"].ToString();
+						this.cmbJSFS.SelectedValue = Convert.ToInt32(dtable.Rows[0]["结算方式"].ToString());
 					}
 					if (dtable.Rows[0]["结算币种"].ToString() != "")
 					{
-						this.cmbJSBZ.SelectedValue = dtable.Rows[0]["结算币种"].ToString();
+						this.cmbJSBZ.SelectedValue = Convert.ToInt32(dtable.Rows[0]["结算币种"].ToString());
 					}
 					if (dtable.Rows[0]["业务员工号"].ToString() != "")
 					{

@@ -376,6 +376,9 @@ namespace WindowsFormsApplication1.Stock {
                     }
                     this.btnShow.Visible = false;
                 }
+                // Mono keeps a read-only column's cells locked though a cell is unlocked here
+                // (.NET opens the column and locks its other cells): open it for that cell.
+                if (!this.gv1.CurrentCell.ReadOnly) this.gv1.CurrentCell.OwningColumn.ReadOnly = false;
             }
             catch { }
         }

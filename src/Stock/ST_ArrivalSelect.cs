@@ -106,6 +106,9 @@ namespace WindowsFormsApplication1.Stock
 
         private void button11_Click(object sender, EventArgs e)
         {
+            // Mono commits the current check box's pending edit over the value set here: end
+            // the edit first.
+            gv1.EndEdit();
             for (int i = 0; i < gv1.Rows.Count; i++)
             {
                 gv1.Rows[i].Cells["选择"].Value = true;
@@ -114,6 +117,9 @@ namespace WindowsFormsApplication1.Stock
 
         private void button6_Click(object sender, EventArgs e)
         {
+            // Mono commits the current check box's pending edit over the value set here: end
+            // the edit first.
+            gv1.EndEdit();
             for (int i = 0; i < gv1.Rows.Count; i++)
             {
                 gv1.Rows[i].Cells["选择"].Value = false;

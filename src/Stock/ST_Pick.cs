@@ -830,6 +830,8 @@ where A.[退料类型]='车间退料' ";
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Each tab lists other columns: a filter set on one tab does not apply to the next.
+            QueryTJ = "";
             txt2.Text = "1";
             bind();
         }

@@ -37,7 +37,7 @@ namespace WindowsFormsApplication1.YC
         }
 
         /// <summary>
-        /// 所选月份的验厂工资, 姓名与部门取自员工信息; QueryTJ 筛选已载入的行
+        /// 所选月份的验厂工资, 姓名取自员工信息, 部门名称取自部门机构; QueryTJ 筛选已载入的行
         /// </summary>
         public void bind()
         {
@@ -46,10 +46,10 @@ namespace WindowsFormsApplication1.YC
                 return;
             }
             DateTime month = Convert.ToDateTime(cmbSelectYear.Text + "-" + cmbSelectMonth.Text + "-01");
-            dt = DbHelperSQL.ExecuteDataSet(@"select A.[编号], A.[工号], B.[姓名], B.[部门], A.[日期], A.[时薪], A.[出勤时数], A.[出勤工资],
+            dt = DbHelperSQL.ExecuteDataSet(@"select A.[编号], A.[工号], B.[姓名], C.[部门名称] as [部门], A.[日期], A.[时薪], A.[出勤时数], A.[出勤工资],
                 A.[休假时数], A.[休假工资], A.[普通加班], A.[平时加班工资], A.[周末加班工时], A.[周末加班工资], A.[法定假日加班时], A.[法定加班工资],
                 A.[绩效奖金], A.[额外奖金], A.[应发合计], A.[社保], A.[个税], A.[自费伙食], A.[借款], A.[其他扣款], A.[实发工资]
-                from [验厂_工资表] A left join [人事_员工信息] B on A.工号=B.工号 where A.[日期]>=@d1 and A.[日期]<@d2 order by A.工号",
+                from [验厂_工资表] A left join [人事_员工信息] B on A.工号=B.工号 left join [系统_部门机构] C on B.[部门]=C.[编号] where A.[日期]>=@d1 and A.[日期]<@d2 order by A.工号",
                 new SqlParameter("@d1", month), new SqlParameter("@d2", month.AddMonths(1))).Tables[0];
             DataView view = dt.DefaultView;
             view.RowFilter = QueryTJ;

@@ -198,15 +198,21 @@ namespace WindowsFormsApplication1.Tests
             Db.Exec("insert into [temp_hr] ([工号]) values (@c)", P("@c", spare));
             string loadedName = null;
             Image loadedPhoto = null;
-            Answering(() => Ui.Click(list, "toolEdit_Click"), On<Hr_EmpSingle>(s =>
+            object[] loadedLists = null;
+            // 修改 shows 部门, 职务 and 员工类别 as saved, and 保存 keeps them
+            said = Answering(() => Ui.Click(list, "toolEdit_Click"), On<Hr_EmpSingle>(s =>
             {
                 loadedName = Ui.Find<TextBox>(s, "tbName").Text;
                 loadedPhoto = Ui.Find<PictureBox>(s, "pbPic").Image;
-                Ui.Click(s, "button3_Click");
+                loadedLists = new[] { "cbBM", "cbZW", "cbYGLB" }.Select(c => (object)Convert.ToString(Ui.Find<ComboBox>(s, c).SelectedValue)).ToArray();
+                Ui.Click(s, "button2_Click");
             }));
             Db.Exec("delete from [temp_hr] where [工号]=@c", P("@c", spare));
+            Assert.Empty(said);
             Assert.Equal(name, loadedName);
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)loadedPhoto).GetPixel(51, 63).ToArgb());
+            Assert.Equal(new object[] { emp.Rows[0]["部门"], emp.Rows[0]["职务"], emp.Rows[0]["员工类别"] }, loadedLists);
+            Assert.Equal(loadedLists, Db.Query("select [部门],[职务],[员工类别] from [人事_员工信息] where [工号]=@c", P("@c", code)).Rows[0].ItemArray);
             Assert.Equal(code, gv1.CurrentRow.Cells["工号"].Value);
             list.Close();
         }
@@ -491,10 +497,14 @@ namespace WindowsFormsApplication1.Tests
 
             Assert.Empty(said);
             Assert.Equal(new[] { picked }, listed);
+            // leaving the supplier cell for 备注 keeps the pick, and the order is written with both
+            Assert.True(Ui.Type(gv1.Rows[0].Cells["备注"], "加急"));
             Assert.Equal(picked, gv1.Rows[0].Cells["供应商编码"].Value);
             Assert.Equal(word + "五金", gv1.Rows[0].Cells["供应商名称"].Value);
             Assert.Equal("9", gv1.Rows[0].Cells["单价"].Value);
-            o.Close();
+            Assert.Empty(Ui.Answering(() => Ui.Click(o, "button2_Click")));
+            DataTable order = Db.Query("select B.[供应商编码],A.[单价],A.[备注] from [采购_订单子表] A left join [采购_订单主表] B on A.订单编号=B.订单编号 where A.[请购编号]=@l", P("@l", line));
+            Assert.Equal(new object[] { picked, 9.0, "加急" }, order.Rows[0].ItemArray);
             list.Close();
         }
     }

@@ -151,20 +151,30 @@ namespace WindowsFormsApplication1.Tests
         public void NewScheduleExplodesItsBomThroughPhantoms()
         {
             Bom b = MakeBom();
-            string plan = MainPlan();
+            string plan = MainPlan(), virtualPlan = MainPlan();
+            Db.Exec("update [生产_主生产计划] set [是否虚拟]='是' where [主生产计划单号]=@m", P("@m", virtualPlan));
+            Db.Exec("insert into [生产_物料需求计划] ([主生产计划],[货品编码],[顺序],[需求数量],[自制]) values (@m,@p,1,10,10),(@m,@c,2,20,0)", P("@m", plan), P("@p", b.P), P("@c", b.C1));
             SC_PaiChan list = OpenList();
             Ui.Click(list, "toolAdd_Click");
             SC_PaiChanSingle single = list.OwnedForms.OfType<SC_PaiChanSingle>().Single();
-            Answer(() => Ui.Click(single, "button3_Click_2"), f => ChoosePlan(f, plan));
-            Assert.Equal(plan, Ui.Find<TextBox>(single, "txtMainPlan").Text);
-            Answer(() => Ui.Click(single, "button3_Click_3"), f =>
+            // the item pick offers every item on a virtual plan, only its in-house items on another
+            string[] offered = null;
+            Func<Form, DialogResult?> pick = f =>
             {
                 if (!(f is frmGoodsInfo)) return null;
                 DataGridView g = Ui.Find<DataGridView>(f, "gv1");
+                offered = g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["货品编码"].Value.ToString()).ToArray();
                 g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["货品编码"].Value.ToString() == b.P).Cells[0];
                 Ui.Click(f, "btnOK_Click");
                 return null;
-            });
+            };
+            Answer(() => Ui.Click(single, "button3_Click_2"), f => ChoosePlan(f, virtualPlan));
+            Answer(() => Ui.Click(single, "button3_Click_3"), pick);
+            Assert.Contains(b.C1, offered);
+            Answer(() => Ui.Click(single, "button3_Click_2"), f => ChoosePlan(f, plan));
+            Assert.Equal(plan, Ui.Find<TextBox>(single, "txtMainPlan").Text);
+            Answer(() => Ui.Click(single, "button3_Click_3"), pick);
+            Assert.Equal(new[] { b.P }, offered);
             Assert.Equal("货品" + b.P, Ui.Find<TextBox>(single, "txtName").Text);
             Ui.Find<TextBox>(single, "txtNum").Text = "10";
             Assert.Empty(Ui.Answering(() => Ui.Click(single, "button2_Click")));
@@ -237,7 +247,9 @@ namespace WindowsFormsApplication1.Tests
             DataGridViewRow row = gv.Rows.Cast<DataGridViewRow>().Single();
             Assert.Equal(b.DeptName, row.Cells["生产车间"].Value);
             Assert.Equal("30", row.Cells["已处理"].Value);
-            Tick(gv, "货品编码", b.P);
+            // 全选 with the tick cell current (EditOnEnter has it in edit), as a user's click leaves it
+            gv.CurrentCell = row.Cells["选择"];
+            Ui.Click(batch, "button18_Click");
             Ui.Click(batch, "toolExcel_Click");
             SC_BOM bom = Application.OpenForms.OfType<SC_BOM>().Last();
             Ui.Find<TextBox>(bom, "txtCode").Text = b.P;
@@ -263,16 +275,20 @@ namespace WindowsFormsApplication1.Tests
             Db.Exec("insert into [销售_订单主表] ([订单号],[审核状态]) values (@o,1)", P("@o", so));
             Db.Exec("insert into [销售_订单子表] ([销售单号],[存货编码],[订货数量],[交货日期],[启动状态],[备注]) values (@o,@p,40,@d,'启动','急')", P("@o", so), P("@p", b.P), P("@d", DateTime.Today));
             Db.Exec("insert into [销售_订单子表] ([销售单号],[存货编码],[订货数量],[交货日期],[启动状态]) values (@o,@p,7,@d,'未启动')", P("@o", so), P("@p", b.C1), P("@d", DateTime.Today));
-            string line = Db.Scalar("select 编号 from [销售_订单子表] where 销售单号=@o and 启动状态='启动'", P("@o", so));
+            Db.Exec("insert into [销售_订单子表] ([销售单号],[存货编码],[订货数量],[交货日期],[启动状态]) values (@o,@p,5,@d,'启动')", P("@o", so), P("@p", b.C2), P("@d", DateTime.Today));
+            string line = Db.Scalar("select 编号 from [销售_订单子表] where 销售单号=@o and 存货编码=@p", P("@o", so), P("@p", b.P));
             SC_PaiChan list = OpenList();
             Ui.Click(list, "toolSale_Click");
             SC_PaiChanAllSingle2 batch = Assert.IsType<SC_PaiChanAllSingle2>(frmProductMain.sc_MainPlan);
             Ui.Find<TextBox>(batch, "txtXXDH").Text = so;
             Ui.Click(batch, "button1_Click_1");
             DataGridView gv = Ui.Find<DataGridView>(batch, "gv1");
-            Assert.Equal(new[] { b.P }, gv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["货品编码"].Value.ToString()));
-            Tick(gv, "货品编码", b.P);
+            Assert.Equal(new[] { b.P, b.C2 }.OrderBy(x => x), gv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["货品编码"].Value.ToString()).OrderBy(x => x));
+            // 全选 with the first tick cell current (EditOnEnter has it in edit): both are scheduled
+            gv.CurrentCell = gv.Rows[0].Cells["选择"];
+            Ui.Click(batch, "button18_Click");
             Assert.Empty(Ui.Answering(() => Ui.Click(batch, "toolSave_Click")));
+            Assert.Equal("2", Db.Scalar("select count(*) from [人事_工资_排产控制] where 销售订单=@o", P("@o", so)));
 
             Assert.True(batch.IsDisposed);
             Assert.Null(frmProductMain.sc_MainPlan);
@@ -324,13 +340,10 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal(new[] { b.C1 + " 20 0 20" }, printed.Select(x => x.货品编码 + " " + x.数量1 + " " + x.数量2 + " " + x.金额));
 
             DataGridViewRow r2 = rowOf(b.C2);
-            r2.Cells["基本用量"].Value = "6";
-            Ui.Call(son, "gv1_CellEndEdit", gv, new DataGridViewCellEventArgs(6, r2.Index));
+            Assert.True(Ui.Type(r2.Cells["基本用量"], "6"));
             Assert.Equal("60.00", r2.Cells["需领"].Value);
             DataGridViewRow r1 = rowOf(b.C1);
-            gv.CurrentCell = r1.Cells["货品编码"];
-            r1.Cells["货品编码"].Value = c3;
-            Ui.Call(son, "gv1_CellEndEdit", gv, new DataGridViewCellEventArgs(0, r1.Index));
+            Assert.True(Ui.Type(r1.Cells["货品编码"], c3));
             Assert.Equal("货品" + c3, r1.Cells["货品名称"].Value);
             Assert.Equal("10", r1.Cells["需领"].Value);
 
@@ -365,7 +378,8 @@ namespace WindowsFormsApplication1.Tests
             DataGridView wg = Ui.Find<DataGridView>(ww, "gv1");
             Assert.Equal(new[] { b.P, w2 }, wg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["货品编码"].Value.ToString()));
             PickSupplier(ww, wg, 0, s1);
-            PickSupplier(ww, wg, 1, s2);
+            // the second supplier typed into its cell
+            Assert.True(Ui.Type(wg.Rows[1].Cells["供应商编码"], s2));
             Assert.Empty(Ui.Answering(() => Ui.Click(ww, "button2_Click")));
 
             Assert.True(ww.IsDisposed);
@@ -387,6 +401,9 @@ namespace WindowsFormsApplication1.Tests
             DataGridView sg = Ui.Find<DataGridView>(son, "gv1");
             Assert.Equal(new[] { b.C1 + "=20", b.C2 + "=15" }, sg.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["货品编码"].Value != null)
                 .Select(r => r.Cells["货品编码"].Value + "=" + r.Cells["需领"].Value).OrderBy(x => x == b.C1 + "=20" ? 0 : 1));
+            DataGridViewRow c1 = sg.Rows.Cast<DataGridViewRow>().Single(r => b.C1.Equals(r.Cells["货品编码"].Value));
+            Assert.True(Ui.Type(c1.Cells["基本用量"], "3"));
+            Assert.Equal("30.00", c1.Cells["需领"].Value);
             son.Close();
             mrp.Close();
         }

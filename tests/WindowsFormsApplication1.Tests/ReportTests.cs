@@ -145,8 +145,10 @@ namespace WindowsFormsApplication1.Tests
             {
                 Db.Exec("insert into [验厂_初始设置] ([年份],[月份],[时薪],[提成系数],[提成系数2]) values (@y,'3',10,1.44,1.25)", P("@y", year.ToString()));
             }
-            string gh = Db.NewCode("YC"), name = Db.NewCode("验厂");
-            Db.Exec("insert into [人事_员工信息] ([工号],[姓名],[部门],[是否需验厂],[当前月薪],[员工类别]) values (@g,@n,'7','是',3000,'1')", P("@g", gh), P("@n", name));
+            string gh = Db.NewCode("YC"), name = Db.NewCode("验厂"), deptName = Db.NewCode("部门");
+            Db.Exec("insert into [系统_部门机构] ([部门名称],[机构类别]) values (@n,'部门')", P("@n", deptName));
+            string dept = Db.Scalar("select [编号] from [系统_部门机构] where [部门名称]=@n", P("@n", deptName));
+            Db.Exec("insert into [人事_员工信息] ([工号],[姓名],[部门],[是否需验厂],[当前月薪],[员工类别]) values (@g,@n,@d,'是',3000,'1')", P("@g", gh), P("@n", name), P("@d", dept));
             Db.Exec(@"insert into [人事_工资_工资统计] ([工号],[日期],[应发工资],[缺勤扣款],[特批扣款],[迟到扣款],[早退扣款],[深夜伙食],[社保],[个税],[伙食],[借款],[实发工资])
                 values (@g,@d,5000,0,0,0,0,0,200,0,100,0,4700)", P("@g", gh), P("@d", month));
             foreach (int day in new[] { 2, 3 })
@@ -184,7 +186,7 @@ namespace WindowsFormsApplication1.Tests
 
             DataGridViewRow shown = RowsOf(Grid(yc, "gv1"), "工号", gh).Single();
             Assert.Equal(name, shown.Cells["姓名"].Value);
-            Assert.Equal("7", shown.Cells["部门"].Value);
+            Assert.Equal(deptName, shown.Cells["部门"].Value);
             yc.Close();
         }
 

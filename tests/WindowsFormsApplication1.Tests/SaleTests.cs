@@ -132,6 +132,10 @@ namespace WindowsFormsApplication1.Tests
         {
             Db.LoginAdmin();
             string code = Db.NewCode("kh"), code2 = Db.NewCode("kh");
+            // 客户级别 (对应类别 3) and 付款方式 (6): two of each, the second one chosen
+            Db.Exec("insert into [系统_基础类别] ([名称],[对应类别]) values ('A级',3),('B级',3),('现金',6),('月结',6)");
+            int level = Convert.ToInt32(Db.Scalar("select max([编号]) from [系统_基础类别] where [对应类别]=3"));
+            int pay = Convert.ToInt32(Db.Scalar("select max([编号]) from [系统_基础类别] where [对应类别]=6"));
             using (SA_CustManage list = new SA_CustManage())
             {
                 list.Show();
@@ -150,20 +154,27 @@ namespace WindowsFormsApplication1.Tests
                 Assert.False(single.IsDisposed);
                 Assert.Equal("1", Db.Scalar("select count(*) from [销售_客户档案] where [客户编码]=@c", new SqlParameter("@c", code)));
 
-                // 保存关闭 with a free code: the list reloads and selects the new customer
+                // 保存关闭 with a free code, the second level and payment and a tax rate: the list
+                // reloads and selects the new customer
                 Ui.Find<TextBox>(single, "txtCustNo").Text = code2;
+                Ui.Find<ComboBox>(single, "cmbLevel").SelectedValue = level;
+                Ui.Find<ComboBox>(single, "cmbPayType").SelectedValue = pay;
+                Ui.Find<TextBox>(single, "txtTax").Text = "13";
                 Assert.Empty(Ui.Answering(() => Ui.Click(single, "button2_Click")));
                 Assert.True(single.IsDisposed);
                 DataGridView gv = Ui.Find<DataGridView>(list, "gv1");
                 Assert.Equal(code2, gv.CurrentRow.Cells["客户编码"].Value.ToString());
 
-                // editing the saved customer keeps its code and saves without a duplicate refusal
+                // editing the saved customer keeps its code, level, payment and tax rate, and
+                // saves without a duplicate refusal
                 Ui.Click(list, "toolUpdate_Click");
                 single = list.OwnedForms.OfType<SA_CustSingle>().Last();
                 Assert.Equal(code2, Ui.Find<TextBox>(single, "txtCustNo").Text);
+                Assert.Equal(new object[] { level, pay, "13" }, new object[] { Ui.Find<ComboBox>(single, "cmbLevel").SelectedValue, Ui.Find<ComboBox>(single, "cmbPayType").SelectedValue, Ui.Find<TextBox>(single, "txtTax").Text });
                 Ui.Find<TextBox>(single, "txtName").Text = "乙公司改";
                 Assert.Empty(Ui.Answering(() => Ui.Click(single, "button2_Click")));
-                Assert.Equal("乙公司改", Db.Scalar("select [名称] from [销售_客户档案] where [客户编码]=@c", new SqlParameter("@c", code2)));
+                DataTable saved = Db.Query("select [名称],[客户级别],[付款方式],[税率] from [销售_客户档案] where [客户编码]=@c", new SqlParameter("@c", code2));
+                Assert.Equal(new object[] { "乙公司改", level.ToString(), pay.ToString(), 13.0 }, saved.Rows[0].ItemArray);
             }
         }
 
@@ -217,7 +228,11 @@ namespace WindowsFormsApplication1.Tests
                 Assert.False(single.IsDisposed);
                 Assert.Equal("0", Db.Scalar("select count(*) from [销售_退货子单] where [出货单号]=@d", new SqlParameter("@d", fhdh)));
 
-                gv.Rows[0].Cells["数量"].Value = "3";
+                // corrected in the cell: more than is left is refused there and reset to 0
+                said = Ui.Answering(() => Assert.True(Ui.Type(gv.Rows[0].Cells["数量"], "7")));
+                Assert.Equal(new[] { "退货数量输入错误:货品[退货货品],累计退货0,累计发货5,本次退货后将大于累计发货!" }, said);
+                Assert.Equal("0", gv.Rows[0].Cells["数量"].Value);
+                Assert.True(Ui.Type(gv.Rows[0].Cells["数量"], "3"));
                 string thdh = Ui.Find<TextBox>(single, "txtTHDH").Text;
                 Assert.Empty(Ui.Answering(() => Ui.Click(single, "button2_Click_1")));
                 Assert.True(single.IsDisposed);

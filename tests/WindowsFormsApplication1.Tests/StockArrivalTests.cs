@@ -81,15 +81,19 @@ namespace WindowsFormsApplication1.Tests
             ST_ArrivalBackSingle slip = Open(list, "toolAdd_Click");
             ChooseSupplier(slip, d.Supplier);
             if (!pickArrivals) return slip;
+            bool picked = false;
             Ui.Answering(() => Ui.Click(slip, "button1_Click"), f =>
             {
                 if (f is ST_ArrivalSelect)
                 {
                     DataGridView gv = Ui.Find<DataGridView>(f, "gv1");
-                    if (gv.Rows.Count == 0) return DialogResult.Cancel;
-                    gv.EndEdit();
-                    foreach (DataGridViewRow r in gv.Rows) r.Cells["选择"].Value = true;
-                    Ui.Click(f, "button2_Click");
+                    if (gv.Rows.Count == 0 || picked) return DialogResult.Cancel;
+                    picked = true;
+                    // 全选 with the first tick cell current, as a user's click leaves it; 确定
+                    // from the dialog's own loop, so a box it opens is answered
+                    gv.CurrentCell = gv.Rows[0].Cells["选择"];
+                    Ui.Click(f, "button11_Click");
+                    f.BeginInvoke(new Action(() => Ui.Click(f, "button2_Click")));
                 }
                 return null;
             });
@@ -227,20 +231,28 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
-        public void ApproveTakesTheLinesOutOfStockAndLogsThem()
+        public void ApproveTakesTheTypedQuantityOutOfStockAndLogsIt()
         {
             Data d = Arrived(20);
             ST_Arrival list = OpenList();
             try
             {
-                string no = SaveNew(list, d);
-                ST_ArrivalBackSingle slip = Edit(list, no);
+                // 4 of the 10 arrived, typed into the line; the empty new line's 数量 stays locked
+                ST_ArrivalBackSingle slip = NewSlip(list, d);
+                DataGridView gv = Ui.Find<DataGridView>(slip, "gv1");
+                Assert.False(Ui.Type(gv.Rows[gv.Rows.Count - 1].Cells["数量"], "1"));
+                Assert.True(Ui.Type(gv.Rows[0].Cells["数量"], "4"));
+                Assert.True(Ui.Type(gv.Rows[0].Cells["备注"], "部分退"));
+                string no = Ui.Find<TextBox>(slip, "txtDH").Text;
+                Assert.Empty(Ui.Answering(() => Ui.Click(slip, "button2_Click")));
+                Assert.Equal(new object[] { 4m, "部分退" }, Db.Query("select [数量],[备注] from [库存_采购退货子表] where [退货单号]=@n", P("@n", no)).Rows[0].ItemArray);
+                slip = Edit(list, no);
                 Assert.Empty(Ui.Answering(() => Ui.Click(slip, "btnCheck_Click")));
                 Assert.Equal("1", Status(no));
-                Assert.Equal(10, Stock(d));
+                Assert.Equal(16, Stock(d));
                 DataTable log = Log(no);
                 Assert.Single(log.Rows);
-                Assert.Equal(new object[] { d.Item, 10.0, d.Warehouse, "出库" }, log.Rows[0].ItemArray);
+                Assert.Equal(new object[] { d.Item, 4.0, d.Warehouse, "出库" }, log.Rows[0].ItemArray);
                 slip.Close();
             }
             finally

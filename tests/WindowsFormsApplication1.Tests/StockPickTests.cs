@@ -153,9 +153,10 @@ namespace WindowsFormsApplication1.Tests
 
             string back = ReturnSlip("车间退料", 0, cw, hp, 1, "");
             Ui.Click(pick, "btnNext_Click");
-            pick.QueryTJ = " 退料单号 = '" + back + "' ";
             Ui.Find<TabControl>(pick, "tabControl1").SelectedIndex = 1;
             Assert.Equal("1", Ui.Find<TextBox>(pick, "txt2").Text);
+            pick.QueryTJ = " 退料单号 = '" + back + "' ";
+            Ui.Click(pick, "toolRefresh_Click");
             Assert.Equal(back, Grid(pick, "gv2").Rows.Cast<DataGridViewRow>().Single().Cells["退料单号1"].Value);
             pick.Close();
         }
@@ -509,6 +510,14 @@ namespace WindowsFormsApplication1.Tests
             Ui.Click(query, "button2_Click");
             Assert.Equal(" 1=1  AND 领料单号 = '" + b + "'", pick.QueryTJ);
             Assert.Equal(b, Grid(pick, "gv1").Rows.Cast<DataGridViewRow>().Single().Cells["领料单号"].Value);
+
+            // another tab drops the filter: 委外退料单 (no 领料单号 there) lists its slips, and 筛选 opens
+            ReturnSlip("委外退料", 0, cw, hp, 1, "");
+            Ui.Find<TabControl>(pick, "tabControl1").SelectedIndex = 3;
+            Assert.Equal("", pick.QueryTJ);
+            Assert.NotEmpty(Grid(pick, "gv4").Rows.Cast<DataGridViewRow>());
+            Ui.Click(pick, "toolQuery_Click");
+            Application.OpenForms.OfType<frmQuery>().Last().Close();
             pick.Close();
         }
 
