@@ -199,12 +199,17 @@ namespace WindowsFormsApplication1.Tests
             string loadedName = null;
             Image loadedPhoto = null;
             object[] loadedLists = null;
-            // 修改 shows 部门, 职务 and 员工类别 as saved, and 保存 keeps them
+            string dept2 = NewDept(Db.NewCode("部"));
+            // 修改 shows 部门, 职务 and 员工类别 as saved; 保存 keeps them, with 部门 re-picked from
+            // the keyboard and confirmed with Enter
             said = Answering(() => Ui.Click(list, "toolEdit_Click"), On<Hr_EmpSingle>(s =>
             {
                 loadedName = Ui.Find<TextBox>(s, "tbName").Text;
                 loadedPhoto = Ui.Find<PictureBox>(s, "pbPic").Image;
                 loadedLists = new[] { "cbBM", "cbZW", "cbYGLB" }.Select(c => (object)Convert.ToString(Ui.Find<ComboBox>(s, c).SelectedValue)).ToArray();
+                ComboBox cbBM = Ui.Find<ComboBox>(s, "cbBM");
+                cbBM.SelectedValue = Convert.ToInt32(dept2);
+                Ui.PressEnter(cbBM);
                 Ui.Click(s, "button2_Click");
             }));
             Db.Exec("delete from [temp_hr] where [工号]=@c", P("@c", spare));
@@ -212,7 +217,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal(name, loadedName);
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)loadedPhoto).GetPixel(51, 63).ToArgb());
             Assert.Equal(new object[] { emp.Rows[0]["部门"], emp.Rows[0]["职务"], emp.Rows[0]["员工类别"] }, loadedLists);
-            Assert.Equal(loadedLists, Db.Query("select [部门],[职务],[员工类别] from [人事_员工信息] where [工号]=@c", P("@c", code)).Rows[0].ItemArray);
+            Assert.Equal(new[] { dept2, loadedLists[1], loadedLists[2] }, Db.Query("select [部门],[职务],[员工类别] from [人事_员工信息] where [工号]=@c", P("@c", code)).Rows[0].ItemArray);
             Assert.Equal(code, gv1.CurrentRow.Cells["工号"].Value);
             list.Close();
         }
