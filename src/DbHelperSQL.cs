@@ -934,6 +934,31 @@ namespace WindowsFormsApplication1
             cb.DisplayMember = displayMember;
             cb.ValueMember = valueMember;
             cb.DataSource = view;
+            KeepPickOnEnter(cb);
+        }
+
+        // Mono clears an editable combo's pick when Enter is pressed in it and keeps the text
+        // (.NET keeps the pick): the pick made before Enter is put back. Attached once per box,
+        // though a box may be bound again.
+        private static int pickBeforeEnter = -1;
+
+        public static void KeepPickOnEnter(ComboBox cb)
+        {
+            cb.KeyDown -= PickBeforeEnter;
+            cb.KeyDown += PickBeforeEnter;
+            cb.KeyUp -= PickAfterEnter;
+            cb.KeyUp += PickAfterEnter;
+        }
+
+        private static void PickBeforeEnter(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter) pickBeforeEnter = ((ComboBox)sender).SelectedIndex;
+        }
+
+        private static void PickAfterEnter(object sender, KeyEventArgs e)
+        {
+            ComboBox cb = (ComboBox)sender;
+            if (e.KeyCode == Keys.Enter && cb.SelectedIndex == -1) cb.SelectedIndex = pickBeforeEnter;
         }
 
 

@@ -542,11 +542,7 @@ namespace WindowsFormsApplication1.Hr
             // cbBM_SelectedIndexChanged. A new employee therefore starts with that department's
             // 加班费.
             this.cbBM.DataSource = dt;
-            // Mono clears this editable combo's pick when Enter is pressed in it and keeps the
-            // text (.NET keeps the pick): the department picked before Enter is put back.
-            int picked = -1;
-            this.cbBM.KeyDown += delegate(object s, KeyEventArgs k) { if (k.KeyCode == Keys.Enter) picked = cbBM.SelectedIndex; };
-            this.cbBM.KeyUp += delegate(object s, KeyEventArgs k) { if (k.KeyCode == Keys.Enter && cbBM.SelectedIndex == -1) cbBM.SelectedIndex = picked; };
+            DbHelperSQL.KeepPickOnEnter(this.cbBM);
 
             strSql = "";
             strSql = "SELECT [编号]      ,[名称]  FROM  [系统_基础类别] where 对应类别='2'    ";

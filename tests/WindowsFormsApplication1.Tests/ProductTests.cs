@@ -177,12 +177,19 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal(new[] { b.P }, offered);
             Assert.Equal("货品" + b.P, Ui.Find<TextBox>(single, "txtName").Text);
             Ui.Find<TextBox>(single, "txtNum").Text = "10";
+            // workshop and warehouse picked from the keyboard, each confirmed with Enter
+            ComboBox dept = Ui.Find<ComboBox>(single, "cmbDept"), wh = Ui.Find<ComboBox>(single, "txtRKCW");
+            dept.SelectedValue = Convert.ToInt32(b.Dept);
+            Ui.PressEnter(dept);
+            wh.SelectedValue = b.Wh;
+            Ui.PressEnter(wh);
             Assert.Empty(Ui.Answering(() => Ui.Click(single, "button2_Click")));
 
             Assert.True(single.IsDisposed);
-            DataTable pc = Db.Query("select 排产计划单号, 数量, 审核状态 from [人事_工资_排产控制] where 货品编码=@p and 主生产计划=@plan", P("@p", b.P), P("@plan", plan));
+            DataTable pc = Db.Query("select 排产计划单号, 数量, 审核状态, 部门, 入库仓位 from [人事_工资_排产控制] where 货品编码=@p and 主生产计划=@plan", P("@p", b.P), P("@plan", plan));
             Assert.Equal(1, pc.Rows.Count);
             Assert.Equal(10.0, Convert.ToDouble(pc.Rows[0]["数量"]));
+            Assert.Equal(new object[] { b.Dept, b.Wh }, new[] { pc.Rows[0]["部门"].ToString(), pc.Rows[0]["入库仓位"] });
             Dictionary<string, double> son = Components("排产", pc.Rows[0]["排产计划单号"].ToString());
             Assert.Equal(new Dictionary<string, double> { { b.C1, 20 }, { b.C2, 15 } }, son);
             Assert.Equal(b.P, Db.Scalar("select distinct 父货品编码 from [生产_子料用量] where 计划单号=@pc", P("@pc", pc.Rows[0]["排产计划单号"].ToString())));
