@@ -921,6 +921,7 @@ namespace WindowsFormsApplication1
                     break;
                 }
             }
+            KeepPickOnEnter(cb);
         }
 
 

@@ -59,6 +59,7 @@ namespace WindowsFormsApplication1.Hr
             // Items were just cleared, so this selection changes the index and raises
             // cmbFW_SelectedIndexChanged. That handler also calls bind() before the call below.
             cmbFW.SelectedIndex = 0;
+            DbHelperSQL.KeepPickOnEnter(cmbFW);
 
             bind();
         }

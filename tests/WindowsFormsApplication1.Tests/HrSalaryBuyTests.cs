@@ -134,6 +134,7 @@ namespace WindowsFormsApplication1.Tests
             Hr_EmpClass frm = new Hr_EmpClass();
             frm.Show();
             Assert.Equal("全厂", Ui.Find<ComboBox>(frm, "cmbFW").Text);
+            Ui.PressEnter(Ui.Find<ComboBox>(frm, "cmbFW"));
             Ui.Find<ComboBox>(frm, "cmbYear").Text = year;
             frm.bind();
             DataGridView gv1 = Ui.Find<DataGridView>(frm, "gv1");
@@ -144,6 +145,7 @@ namespace WindowsFormsApplication1.Tests
                 On<Hr_EmpClassSingle>(s =>
                 {
                     Select(Ui.Find<ComboBox>(s, "cmbClass"), shift);
+                    Ui.PressEnter(Ui.Find<ComboBox>(s, "cmbClass"));
                     Ui.Click(s, "button2_Click");
                 }));
 
