@@ -78,6 +78,7 @@ namespace WindowsFormsApplication1.Buy
                         this.gv1.Rows[rowIndex].Cells["规格"].Value = dt.Rows[i]["规格"].ToString();
                         this.gv1.Rows[rowIndex].Cells["单位"].Value = dt.Rows[i]["单位"].ToString();
                         this.gv1.Rows[rowIndex].Cells["数量"].Value = dt.Rows[i]["请购数量"].ToString();
+                        this.gv1.Rows[rowIndex].Cells["数量"].Tag = dt.Rows[i]["请购数量"].ToString();
                         // Both dates must be present. An empty value makes Convert.ToDateTime
                         // throw and stops the load.
                         this.gv1.Rows[rowIndex].Cells["计划到货日期"].Value = Convert.ToDateTime(dt.Rows[i]["计划到货日期"].ToString()).ToString("yyyy-MM-dd");
@@ -284,6 +285,7 @@ namespace WindowsFormsApplication1.Buy
 
         private void button2_Click(object sender, EventArgs e)
         {
+            gv1.EndEdit();
             if (InsertOrUpdate()> 0)
             {
                 this.Close();
@@ -409,7 +411,7 @@ namespace WindowsFormsApplication1.Buy
                 case 6:
                     if (!DbHelperSQL.IsFloatNum(cellValue))
                     {
-                        gv1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = gv1.Rows[e.RowIndex].Cells["请购"].Value.ToString();
+                        gv1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = Convert.ToString(gv1.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag);
                     }
                     break;
                 case 11:
