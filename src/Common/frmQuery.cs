@@ -80,9 +80,9 @@ namespace WindowsFormsApplication1.Common
 
         private void button2_Click(object sender, EventArgs e)
         {
-            // Seeding with 1=1 gives every clause a left operand, so each row can be appended with
-            // its own leading AND or OR. With no rows only this seed is handed back, and it
-            // matches every record.
+            // Seeding with 1=1 gives every clause a left operand. The first clause appended always
+            // leads with AND, and each later row with its own AND or OR. With no rows only this
+            // seed is handed back, and it matches every record.
             string queryTJ = " 1=1 ";
             if (this.gvResult.Rows.Count > 0)
             {
@@ -98,6 +98,11 @@ namespace WindowsFormsApplication1.Common
                     // case-insensitively. This line rewrites the cell with the column's own
                     // spelling before it goes into the text.
                     this.gvResult.Rows[i].Cells[0].Value = this.dtFrom.Columns[Convert.ToString(this.gvResult.Rows[i].Cells[0].Value)].ColumnName;
+                    // Joining the first clause to the seed with OR would match every record.
+                    if (queryTJ == " 1=1 ")
+                    {
+                        this.gvResult.Rows[i].Cells[3].Value = "并且";
+                    }
                     if (this.gvResult.Rows[i].Cells[1].Value.ToString() == "包含")
                     {
                         // Only 并且 becomes AND. Any other connector text becomes OR, including 或者
@@ -729,7 +734,7 @@ namespace WindowsFormsApplication1.Common
                 // OR, so every piece carries its own connector at the front. The text before the
                 // first keyword is a piece too. It is empty when the condition starts with a
                 // connector, and is skipped below.
-                string[] strArray = this.strQueryTJ.Replace("AND", "￥—").Replace("OR", "￥·").Split(new char[] { '￥' });
+                string[] strArray = (" " + this.strQueryTJ).Replace(" AND ", "￥— ").Replace(" OR ", "￥· ").Split(new char[] { '￥' });
                 for (int j = 0; j < strArray.Length; j++)
                 {
                     if (strArray[j].ToString() != "")
