@@ -125,7 +125,10 @@ namespace WindowsFormsApplication1.Common
         private void gv1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Reuses the confirm handler, which ignores its arguments.
-            this.button7_Click(null, null);
+            if (e.RowIndex >= 0)
+            {
+                this.button7_Click(null, null);
+            }
         }
 
         private void button6_Click(object sender, EventArgs e)
