@@ -379,6 +379,8 @@ namespace WindowsFormsApplication1
                     My_Str_All += My_Str;
                     count = anygetvalue.Read(my_char, 0, 256);
                 }
+                anygetvalue.Close();
+                Res_Object.Close();
                 if (My_Str_All.IndexOf("<error>0</error>") != -1)
                 {
                     return true;
@@ -453,10 +455,12 @@ namespace WindowsFormsApplication1
             try
             {
                 string strConn = "Provider=Microsoft.Jet.OleDb.4.0;data source=" + filenameurl + ";Extended Properties='Excel 8.0; HDR=YES; IMEX=1'";
-                OleDbConnection conn = new OleDbConnection(strConn);
-                conn.Open();
-                OleDbDataAdapter odda = new OleDbDataAdapter("select * from [" + table + "$]", conn);
-                odda.Fill(ds);
+                using (OleDbConnection conn = new OleDbConnection(strConn))
+                {
+                    conn.Open();
+                    OleDbDataAdapter odda = new OleDbDataAdapter("select * from [" + table + "$]", conn);
+                    odda.Fill(ds);
+                }
             }
             catch
             {
@@ -564,7 +568,7 @@ namespace WindowsFormsApplication1
                     {
                         cmd.Transaction = tran;
                         int rows = cmd.ExecuteNonQuery();
-                        if (rows > 0)
+                        if (rows != 0)
                         {
                             tran.Commit();
                             return rows;
@@ -889,7 +893,7 @@ namespace WindowsFormsApplication1
             try
             {
                 connection.Open();
-                SqlDataReader myReader = cmd.ExecuteReader();
+                SqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 return myReader;
             }
             catch (SqlException e)
@@ -1282,7 +1286,7 @@ namespace WindowsFormsApplication1
             try
             {
                 PrepareCommand(cmd, connection, null, SQLString, cmdParms);
-                SqlDataReader myReader = cmd.ExecuteReader();
+                SqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
                 cmd.Parameters.Clear();
                 return myReader;
             }
@@ -1387,7 +1391,7 @@ namespace WindowsFormsApplication1
             SqlDataReader returnReader;
             SqlCommand command = BuildQueryCommand(connection, storedProcName, parameters);
             command.CommandType = CommandType.StoredProcedure;
-            returnReader = command.ExecuteReader();
+            returnReader = command.ExecuteReader(CommandBehavior.CloseConnection);
             return returnReader;
 
         }
@@ -1857,7 +1861,7 @@ namespace WindowsFormsApplication1
             DataRow[] dr = dn.Select("父货品编码='" + hpCode + "'");
             for (int i = 0; i < dr.Length; i++)
             {
-                dn1.Rows.Add(dr[i]["子货品编码"].ToString(), dr[i]["货品名称"].ToString(), dr[i]["规格"].ToString(), dr[i]["单位"].ToString(), dr[i]["父货品编码"].ToString(), dr[i]["层级"].ToString(), getMyNum(dn, dr[i]["子货品编码"].ToString(), Convert.ToInt32(dr[i]["数量"].ToString())));
+                dn1.Rows.Add(dr[i]["子货品编码"].ToString(), dr[i]["货品名称"].ToString(), dr[i]["规格"].ToString(), dr[i]["单位"].ToString(), dr[i]["父货品编码"].ToString(), dr[i]["层级"].ToString(), getMyNum(dn, dr[i]["子货品编码"].ToString(), Convert.ToDouble(dr[i]["数量"].ToString())));
                 DbHelperSQL.getDGDataTable(dn1, dn, dr[i]["子货品编码"].ToString());
             }
         }
