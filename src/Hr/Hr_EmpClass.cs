@@ -460,7 +460,7 @@ namespace WindowsFormsApplication1.Hr
 
             // This runs one query per filled day cell. A full year of 12 rows with 31 filled days
             // each costs 372 lookups for one bind.
-            return DbHelperSQL.ExecuteScalar("SELECT [名称] FROM [人事_考勤_班次信息] where [编号]='" + SqlValue(classNum) + "'").ToString();
+            return Convert.ToString(DbHelperSQL.ExecuteScalar("SELECT [名称] FROM [人事_考勤_班次信息] where [编号]='" + SqlValue(classNum) + "'"));
            
         }
 
