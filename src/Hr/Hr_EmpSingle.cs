@@ -236,11 +236,11 @@ namespace WindowsFormsApplication1.Hr
             else
             {
                 DateTime day1 = lzDate.AddDays(1);
-                if (lzDate.DayOfWeek == DayOfWeek.Saturday)
+                if (day1.DayOfWeek == DayOfWeek.Saturday)
                 {
                     day1 = day1.AddDays(2);
                 }
-                else if (lzDate.DayOfWeek == DayOfWeek.Sunday)
+                else if (day1.DayOfWeek == DayOfWeek.Sunday)
                 {
                     day1 = day1.AddDays(1);
                 }
@@ -969,7 +969,8 @@ namespace WindowsFormsApplication1.Hr
                             // is loaded only if that file exists.
                             if (File.Exists(pic))
                             {
-                                Image iSource = Image.FromFile(pic);
+                                using (Image iSource = Image.FromFile(pic))
+                                {
                                 //将源图片拷贝到与图片框同样大小的画布上
                                 //创建一个画布
                                 Bitmap dMap = new Bitmap(pbPic.Width, pbPic.Height);
@@ -977,7 +978,9 @@ namespace WindowsFormsApplication1.Hr
                                 Graphics g = Graphics.FromImage(dMap);
                                 //把整张源图片缩放绘制到画布上
                                 g.DrawImage(iSource, new Rectangle(0, 0, dMap.Width, dMap.Height), new Rectangle(0, 0, iSource.Width, iSource.Height), GraphicsUnit.Pixel);
+                                g.Dispose();
                                 pbPic.Image = dMap;
+                                }
                             }
 
                         }
@@ -998,6 +1001,10 @@ namespace WindowsFormsApplication1.Hr
             {
                 System.Windows.Forms.MessageBox.Show("刷卡错误!", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 
+            }
+            finally
+            {
+                Syn_ClosePort(nPort);
             }
         }
 

@@ -24,3 +24,5 @@ int Syn_StartFindIDCard(int iPort, unsigned char *pucIIN, int iIfOpen) { return 
 int Syn_SelectIDCard(int iPort, unsigned char *pucSN, int iIfOpen) { return -1; }
 
 int Syn_ReadMsg(int iPortID, int iIfOpen, void *pIDCardData) { return -1; }
+
+int Syn_ClosePort(int iPort) { return 0; }
