@@ -169,6 +169,13 @@ namespace WindowsFormsApplication1.Product
                         return;
                     }
 
+                    double slCheck;
+                    if (!double.TryParse(gv1.Rows[i].Cells["排产数量"].Value.ToString(), out slCheck))
+                    {
+                        MessageBox.Show("货品[" + gv1.Rows[i].Cells["货品名称"].Value.ToString() + "]排产数量不是有效数字,不允许操作!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return;
+                    }
+
                     if (gv1.Rows[i].Cells["入库仓位编码"].Value.ToString() == "")
                     {
                         MessageBox.Show("货品[" + gv1.Rows[i].Cells["货品名称"].Value.ToString() + "]入库仓位为空,不允许操作!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -207,7 +214,7 @@ namespace WindowsFormsApplication1.Product
                    string cjID=DbHelperSQL.ExecuteScalar(" select 编号 from [系统_部门机构]  where [部门名称]='" + SqlText(gv1.Rows[i].Cells["生产车间"].Value.ToString()) + "' ");
                           
 
-                // Only emptiness is checked above. The text must also parse as a number here.
+                // The text was checked above to parse as a number.
                 double sl = Convert.ToDouble(gv1.Rows[i].Cells["排产数量"].Value.ToString());
 
                 //保存记录
