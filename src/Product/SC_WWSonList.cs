@@ -193,7 +193,7 @@ namespace WindowsFormsApplication1.Product
         {
             // 使用数量 is the per-unit usage of the parent, 数量 / 基础数量. For example, 3 / 2 = 1.5 per
             // parent, so a parent quantity of 10 gives 15.
-            string query = " SELECT a.[子货品编码],b.货品名称,b.规格\r\n                      ,a.[数量]/ a.[基础数量] as 使用数量,b.[领料方式],b.[生产形式]\r\n                      FROM [生产_货品关系]  a left join 生产_货品物料 b on a.子货品编码=b.货品编码\r\n                     where 父货品编码='" + SqlText(hpCode) + "' order by 顺序 ";
+            string query = " SELECT a.[子货品编码],b.货品名称,b.规格\r\n                      ,a.[数量]/ isnull(a.[基础数量],1) as 使用数量,b.[领料方式],b.[生产形式]\r\n                      FROM [生产_货品关系]  a left join 生产_货品物料 b on a.子货品编码=b.货品编码\r\n                     where 父货品编码='" + SqlText(hpCode) + "' order by 顺序 ";
             DataTable dtz = DbHelperSQL.ExecuteDataSet(query).Tables[0];
             for (int j = 0; j < dtz.Rows.Count; j++)
             {
@@ -204,11 +204,9 @@ namespace WindowsFormsApplication1.Product
                 { //是不是虚拟件
                     double xql = syNum * Convert.ToDouble(dtz.Rows[j]["使用数量"].ToString());
 
-                    // Convert.ToInt32 rounds each share to the nearest whole number, with halves
-                    // going to the even neighbour: 2.5 becomes 2 and 3.5 becomes 4. Rounding
-                    // happens per insert, before the later SUM, so two paths of 0.4 each store 0
-                    // and the total is 0, not 1.
-                    DbHelperSQL.ExecuteNonQuery(" insert into [temp_临时_领料委外选择货品]   ([货品编码] ,[数量],[用户名] ) values ('" + SqlText(dtz.Rows[j]["子货品编码"].ToString()) + "','" + Convert.ToInt32(xql) + "','" + SqlText(frmLogin.loginCardNo.ToString()) + "') ");
+                    // Each share is stored unrounded, so the later SUM keeps fractional amounts:
+                    // two paths of 0.4 each total 0.8.
+                    DbHelperSQL.ExecuteNonQuery(" insert into [temp_临时_领料委外选择货品]   ([货品编码] ,[数量],[用户名] ) values ('" + SqlText(dtz.Rows[j]["子货品编码"].ToString()) + "','" + xql + "','" + SqlText(frmLogin.loginCardNo.ToString()) + "') ");
                 }
                 else
                 {
