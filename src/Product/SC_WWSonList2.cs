@@ -185,9 +185,9 @@ left join (select sum(数量) as 数量,计划单号,货品编码 from [View_库
                 if (dt1.Rows[i]["领料方式"].ToString() != "虚拟件")
                 {
                     double num = syNum * Convert.ToDouble(dt1.Rows[i]["使用数量"].ToString());
-                    // Convert.ToInt32 rounds to the nearest whole number, with halves going to the
-                    // even neighbour, so 2.5 is stored as 2 and 3.5 as 4.
-                    DbHelperSQL.ExecuteNonQuery(" insert into [temp_临时_领料委外选择货品]   ([货品编码] ,[数量],[用户名] ) values ('" + SqlText(dt1.Rows[i]["子货品编码"].ToString()) + "','" + Convert.ToInt32(num) + "','" + SqlText(frmLogin.loginCardNo.ToString()) + "') ");
+                    // The scaled quantity is stored as is, so fractional quantities such as 2.5
+                    // are kept.
+                    DbHelperSQL.ExecuteNonQuery(" insert into [temp_临时_领料委外选择货品]   ([货品编码] ,[数量],[用户名] ) values ('" + SqlText(dt1.Rows[i]["子货品编码"].ToString()) + "','" + num + "','" + SqlText(frmLogin.loginCardNo.ToString()) + "') ");
                 }
                 else
                 {
@@ -486,7 +486,6 @@ left join (select sum(数量) as 数量,计划单号,货品编码 from [View_库
             gv1.AllowUserToAddRows = false;
             string j = "1";
             string m = "1";
-            string tt = "0";
 
             string strSql = @" SELECT [编号]
                                   ,[货品编码]
@@ -537,11 +536,10 @@ left join (select sum(数量) as 数量,计划单号,货品编码 from [View_库
                 p = Convert.ToString(Convert.ToDouble(currentHPSL) * Convert.ToDouble(j) / Convert.ToDouble(m));
                 
 
-                // In an empty grid, the line gets 需领 and 未领 of "0" rather than the computed
-                // quantity.
+                // In an empty grid, the line gets 需领 and 未领 of the computed quantity.
                 if (gv1.Rows.Count == 0)
                 {
-                    gv1.Rows.Add(myData.Rows[0]["货品编码"].ToString(), myData.Rows[0]["货品名称"].ToString(), myData.Rows[0]["规格"].ToString(), myData.Rows[0]["入库仓位"].ToString(), myData.Rows[0]["供应方式"].ToString(), myData.Rows[0]["单位"].ToString(), j, m, tt,'0',tt, myData.Rows[0]["现存量"].ToString(), myData.Rows[0]["仓位编码"].ToString());
+                    gv1.Rows.Add(myData.Rows[0]["货品编码"].ToString(), myData.Rows[0]["货品名称"].ToString(), myData.Rows[0]["规格"].ToString(), myData.Rows[0]["入库仓位"].ToString(), myData.Rows[0]["供应方式"].ToString(), myData.Rows[0]["单位"].ToString(), j, m, p, "0", p, myData.Rows[0]["现存量"].ToString(), myData.Rows[0]["仓位编码"].ToString());
                 }
                 else if (Convert.ToInt32(currentRowIndex) >= gv1.Rows.Count)
                 {
