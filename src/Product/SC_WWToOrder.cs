@@ -339,8 +339,7 @@ namespace WindowsFormsApplication1.Product
                 // through such rows, or the recursion never ends.
                 if (dt.Rows[i]["领料方式"].ToString() != "虚拟件")
                 {
-                    // Convert.ToInt32 rounds half to even, so 2.5 is stored as 2 and 3.5 as 4.
-                    // Fractional usage is never kept.
+                    // The quantity is stored as computed, so fractional usage is kept.
                     double orderNum = syNum * Convert.ToDouble(dt.Rows[i]["使用数量"].ToString());
 
                     DbHelperSQL.ExecuteNonQuery(@" insert into [生产_子料用量]   ([货品编码]
@@ -348,7 +347,7 @@ namespace WindowsFormsApplication1.Product
                           ,[数量]
                           ,[计划单号]
                           ,[类型]
-                          ,[父货品编码] ,仓位,供应类型 ) values ('" + dt.Rows[i]["子货品编码"].ToString().Replace("'", "''") + "','','" + Convert.ToInt32(orderNum) + "','" + (jhOrder ?? "").Replace("'", "''") + "','委外','" + (parentHpCode ?? "").Replace("'", "''") + "','" + dt.Rows[i]["仓位编码"].ToString().Replace("'", "''") + "','" + dt.Rows[i]["供应方式"].ToString().Replace("'", "''") + "') ");
+                          ,[父货品编码] ,仓位,供应类型 ) values ('" + dt.Rows[i]["子货品编码"].ToString().Replace("'", "''") + "','','" + orderNum.ToString(System.Globalization.CultureInfo.InvariantCulture) + "','" + (jhOrder ?? "").Replace("'", "''") + "','委外','" + (parentHpCode ?? "").Replace("'", "''") + "','" + dt.Rows[i]["仓位编码"].ToString().Replace("'", "''") + "','" + dt.Rows[i]["供应方式"].ToString().Replace("'", "''") + "') ");
                 }
                 else
                 {
