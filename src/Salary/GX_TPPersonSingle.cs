@@ -164,6 +164,7 @@ namespace WindowsFormsApplication1.Salary
             this.txtCode.Size = new System.Drawing.Size(254, 21);
             this.txtCode.TabIndex = 1;
             this.txtCode.KeyDown += new KeyEventHandler(this.txtCode_KeyDown);
+            this.txtCode.TextChanged += new System.EventHandler(this.txtCode_TextChanged);
             // 
             // label3
             // 
@@ -308,6 +309,10 @@ namespace WindowsFormsApplication1.Salary
         {
             this.txtCode.Text = userCode;
             this.txtName.Text = userName;
+        }
+        private void txtCode_TextChanged(object sender, EventArgs e)
+        {
+            this.txtName.Text = "";
         }
         private void txtCode_KeyDown(object sender, KeyEventArgs e)
         {
