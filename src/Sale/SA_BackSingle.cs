@@ -113,6 +113,13 @@ namespace WindowsFormsApplication1.Sale
         {
             init();
             id = "";
+            gv1.Rows.Clear();
+            lbKHBM.Text = "";
+            txtKH.Text = "";
+            txtTHYY.Text = "";
+            txtRemark.Text = "";
+            txtXGR.Text = "";
+            txtSHR.Text = "";
         }
         #region "saveOrUpdate"
         private int InsertOrUpdate()
