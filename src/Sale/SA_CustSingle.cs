@@ -700,8 +700,8 @@ namespace WindowsFormsApplication1.Sale
 		}
 
 		/// <summary>
-		/// Only the text boxes and the code lock are cleared. The combos, tax rate and type keep
-		/// their values, so consecutive entries reuse the previous selections.
+		/// Only the text boxes, the code lock and the record id are cleared. The combos, tax rate
+		/// and type keep their values, so consecutive entries reuse the previous selections.
 		/// </summary>
 		public void Reset()
 		{
@@ -720,6 +720,7 @@ namespace WindowsFormsApplication1.Sale
 			this.txtRemark.Text = "";
 			this.txtCustNo.Enabled = true;
 			this.label1.Enabled = true;
+			this.id = "";
 		}
 
 		/// <summary>
