@@ -325,7 +325,7 @@ namespace WindowsFormsApplication1.Sale
         /// <summary>
         /// Loads the picked product and any existing price record for it. The left join starts from
         /// the product table, so a known product always yields a row. Its 编号 is empty when no price
-        /// record exists yet; in that case id is left as it was and the typed prices are kept. Only
+        /// record exists yet; in that case id is cleared and the typed prices are kept. Only
         /// the first row is used if the product has several price records.
         /// </summary>
         public void getReturn1(string code)
@@ -373,6 +373,10 @@ namespace WindowsFormsApplication1.Sale
                      txtPrice5Remark.Text = dtList.Rows[0]["预设售价5备注"].ToString();
                       txtMaxPrice.Text = dtList.Rows[0]["最高售价"].ToString();
                     txtMaxRemark.Text = dtList.Rows[0]["最高售价备注"].ToString();
+                }
+                else
+                {
+                    id = "";
                 }
 
             }
