@@ -421,6 +421,10 @@ namespace WindowsFormsApplication1.Stock {
                             if (!DbHelperSQL.IsFloatNum(this.gv1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString())) {
                                 this.gv1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "0";
                             }
+                            object dj = this.gv1.Rows[e.RowIndex].Cells["单价"].Value;
+                            if (dj != null && DbHelperSQL.IsFloatNum(dj.ToString())) {
+                                this.gv1.Rows[e.RowIndex].Cells["金额"].Value = (Convert.ToDouble(this.gv1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()) * Convert.ToDouble(dj.ToString())).ToString();
+                            }
                             this.calSumMoney();
                             break;
                         }
