@@ -32,6 +32,7 @@ namespace WindowsFormsApplication1.Stock
             {
                 String itemnn = "";
                 String numnn = "";
+                DataGridViewRow pickRow = null;
                 for (int i = 0; i < gv1.Rows.Count; i++)
                 {
                     Boolean b = Convert.ToBoolean(gv1.Rows[i].Cells["选择"].Value);
@@ -46,6 +47,7 @@ namespace WindowsFormsApplication1.Stock
                             if (numnn == "")
                             {
                                 numnn = gv1.Rows[i].Cells["编号"].Value.ToString();
+                                pickRow = gv1.Rows[i];
                             }
                         }
                     }
@@ -53,15 +55,15 @@ namespace WindowsFormsApplication1.Stock
 
 
                 // If no row is ticked, nothing is approved. The slip actually approved below is
-                // the current row, not the ticked ones.
+                // the first ticked one.
                 if (numnn == "")
                 {
                     MessageBox.Show("请选择货品!", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                     return;
                 }
 
-                no = gv1.CurrentRow.Cells["领料单号"].Value.ToString();
-                num = gv1.CurrentRow.Cells["编号"].Value.ToString();
+                no = pickRow.Cells["领料单号"].Value.ToString();
+                num = pickRow.Cells["编号"].Value.ToString();
 
                 // The status is re-read from the database rather than the grid, so a slip approved
                 // elsewhere since the grid loaded is still refused.
@@ -73,13 +75,13 @@ namespace WindowsFormsApplication1.Stock
 
                 // A null cell and an empty string are tested separately because calling ToString
                 // on a null Value would throw.
-                if (gv1.CurrentRow.Cells["创建人"].Value == null)
+                if (pickRow.Cells["创建人"].Value == null)
                 {
                     MessageBox.Show("创建人为空,不允许审核!", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
                 }
 
-                if (gv1.CurrentRow.Cells["创建人"].Value.ToString() == "")
+                if (pickRow.Cells["创建人"].Value.ToString() == "")
                 {
                     MessageBox.Show("创建人为空,不允许审核!", "系统提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     return;
@@ -147,14 +149,14 @@ namespace WindowsFormsApplication1.Stock
                     return;
                 }
 
-                // Stock moves only if this update touched a row, so a slip number with no header
-                // row changes nothing. The header is marked approved before the lines are posted.
-                // If a later statement fails, the header stays approved and the check at the top
-                // will refuse a retry.
-                if (DbHelperSQL.ExecuteNonQuery(" update [库存_领料主表] set [审核状态]=1,审核人='" + EscapeSql(frmLogin.loginCardNo) + "',审核日期=getdate() where [领料单号]='" + EscapeSql(no) + "' ")>0)
+                // Stock moves only if the header update touched a row, so a slip number with no
+                // header row changes nothing. The header update and all line postings run in one
+                // transaction, so if any statement fails none of them take effect.
+                String sql_head = " update [库存_领料主表] set [审核状态]=1,审核人='" + EscapeSql(frmLogin.loginCardNo) + "',审核日期=getdate() where [领料单号]='" + EscapeSql(no) + "' ";
                 {
                     DataTable dt;
                     String sql_item;
+                    String sql_all = "";
 
 
                     sql_item = " SELECT a.[编号]"
@@ -193,12 +195,15 @@ namespace WindowsFormsApplication1.Stock
                                   ,[出库还是入库]
                                   ,[操作人],[仓位] ) values ('" + EscapeSql(no) + "','" + EscapeSql(dt.Rows[i]["货品编码"].ToString()) + "','" + dou_num.ToString() + "','','车间领料',getdate(),'出库','" + EscapeSql(frmLogin.loginCardNo) + "','" + EscapeSql(dt.Rows[i]["仓位"].ToString()) + "' )";
 
-                        DbHelperSQL.ExecuteNonQuery(sql_item);
+                        sql_all = sql_all + sql_item + " ";
                     }
                     dt.Dispose();
 
                     // The grid is rebound after posting so that it shows the new status.
-                    this.returnBind(num);
+                    if (DbHelperSQL.ExecuteNonQuery(" SET XACT_ABORT ON BEGIN TRAN " + sql_head + " IF @@ROWCOUNT = 0 ROLLBACK TRAN ELSE BEGIN " + sql_all + " COMMIT TRAN END SET XACT_ABORT OFF ") > 0)
+                    {
+                        this.returnBind(num);
+                    }
                 }
             }
 
