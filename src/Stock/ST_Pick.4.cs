@@ -137,7 +137,7 @@ namespace WindowsFormsApplication1.Stock
               
                 // Stock is only deducted when the status update touched a row, which ties the
                 // deduction to the slip number found in the header table.
-                if (DbHelperSQL.ExecuteNonQuery(@" update [库存_领料主表] set [审核状态]=1,审核人='" + frmLogin.loginCardNo + "',审核日期=getdate() where [领料单号]='" + inNum.ToString() + @"' ") > 0)
+                if (DbHelperSQL.ExecuteNonQuery(@" update [库存_领料主表] set [审核状态]=1,审核人='" + frmLogin.loginCardNo + "',审核日期=getdate() where [领料单号]='" + inNum.ToString() + @"' and isnull([审核状态],0)<>1 ") > 0)
                 {
                     #region 扣减库存
                     string oldString = @" SELECT a.[编号]
@@ -171,7 +171,7 @@ namespace WindowsFormsApplication1.Stock
                                   ,[操作日期] 
                                   ,[出库还是入库]
                                   ,[操作人],[仓位] ) values ('" + inNum + @"','" + SqlText(impDt.Rows[k]["货品编码"].ToString())
-                                  + @"','" + DblNum.ToString() + @"','','车间领料',getdate(),'出库','" + frmLogin.loginCardNo + @"','"+SqlText(impDt.Rows[k]["仓位"].ToString())+"' )";
+                                  + @"','" + DblNum.ToString("R", CultureInfo.InvariantCulture) + @"','','车间领料',getdate(),'出库','" + frmLogin.loginCardNo + @"','"+SqlText(impDt.Rows[k]["仓位"].ToString())+"' )";
                         // One round trip per line, so a slip with n lines runs n batches after the
                         // status update.
                         DbHelperSQL.ExecuteNonQuery(oldString);
@@ -215,7 +215,7 @@ namespace WindowsFormsApplication1.Stock
                     return;
                 }
                 // Returns skip the shortage check, since they add stock rather than take it away.
-                if (DbHelperSQL.ExecuteNonQuery(@" update [库存_车间退料主表] set [审核状态]=1,审核人='" + frmLogin.loginCardNo + @"',审核日期=getdate() where [退料单号]='" + inNum.ToString() + @"' ") > 0)
+                if (DbHelperSQL.ExecuteNonQuery(@" update [库存_车间退料主表] set [审核状态]=1,审核人='" + frmLogin.loginCardNo + @"',审核日期=getdate() where [退料单号]='" + inNum.ToString() + @"' and isnull([审核状态],0)<>1 ") > 0)
                 {
                 #region 产生库存记录
                 string oldString = @" SELECT a.[编号]
@@ -233,12 +233,12 @@ namespace WindowsFormsApplication1.Stock
                     // quantity. Otherwise the existing row for this item and location is raised.
                     if (DbHelperSQL.ifBaoHanHp(impDt.Rows[k]["货品编码"].ToString(),impDt.Rows[k]["仓位"].ToString()))
                     {
-                        // In the insert, the quantity goes in as the escaped text from the row,
-                        // not through the "R" invariant format used in the update.
+                        // In the insert, the quantity goes in through the same "R" invariant
+                        // format used in the update.
                         oldString = @" insert into  [库存_现存量] ([货品编码]
                                   ,[数量]
                                   ,[备注],[仓库编号])  values ('" + SqlText(impDt.Rows[k]["货品编码"].ToString())
-                                      + @"','" + SqlText(impDt.Rows[k]["数量"].ToString()) + @"','" + SqlText(impDt.Rows[k]["备注"].ToString()) + @"','"+SqlText(impDt.Rows[k]["仓位"].ToString())+"' ) ";
+                                      + @"','" + Convert.ToDouble(impDt.Rows[k]["数量"].ToString()).ToString("R", CultureInfo.InvariantCulture) + @"','" + SqlText(impDt.Rows[k]["备注"].ToString()) + @"','"+SqlText(impDt.Rows[k]["仓位"].ToString())+"' ) ";
                     }
                     else
                     {
