@@ -53,13 +53,13 @@ namespace WindowsFormsApplication1.Stock
             }
         }
         /// <summary>
-        /// Hides a row whose sub-number was in the list at load, but only while selectCodes is
-        /// non-empty. With nothing ticked, every row shows.
+        /// Hides a row whose sub-number was in the list at load, but only while that list is
+        /// non-empty. With no codes passed in, every row shows.
         /// </summary>
         bool ifShowInGrid(string hpson)
         {
             bool flag = true;
-            if (selectCodes != "")
+            if (StartSelectCode != "")
             {
                 foreach (string str in StartSelectCode.Split(",".ToCharArray()))
                 {
