@@ -84,15 +84,15 @@ namespace WindowsFormsApplication1.YC
                               ,[加班上班2]
                               ,[加班下班2] FROM [验厂_考勤明细] where 工号='" + myCardNo + "' and 日期='" + t.ToString("yyyy-MM-dd") + "' ";
                     mTab = DbHelperSQL.ExecuteDataSet(mQcsql).Tables[0];
-                    if (mTab.Rows.Count != 0 && mTab.Rows[0]["上班1"].ToString() == "" && mTab.Rows[0]["上班2"].ToString() == "" && mTab.Rows[0]["下班1"].ToString() == "" && mTab.Rows[0]["下班2"].ToString() == "" && mTab.Rows[0]["加班上班1"].ToString() == "" && mTab.Rows[0]["加班下班1"].ToString() == "" && mTab.Rows[0]["加班上班2"].ToString() == "" && mTab.Rows[0]["加班下班2"].ToString() == "")
+                    if (nNum > 0 && mTab.Rows.Count != 0 && mTab.Rows[0]["上班1"].ToString() == "" && mTab.Rows[0]["上班2"].ToString() == "" && mTab.Rows[0]["下班1"].ToString() == "" && mTab.Rows[0]["下班2"].ToString() == "" && mTab.Rows[0]["加班上班1"].ToString() == "" && mTab.Rows[0]["加班下班1"].ToString() == "" && mTab.Rows[0]["加班上班2"].ToString() == "" && mTab.Rows[0]["加班下班2"].ToString() == "")
                     {
-                        strDate = DbHelperSQL.ExecuteScalar(@"    SELECT top " + r.Next(nNum) + @" 日期 
+                        strDate = DbHelperSQL.ExecuteScalar(@"    SELECT top 1 日期 FROM (SELECT top " + (r.Next(nNum) + 1) + @" 日期 
 
                          FROM [验厂_考勤明细] where 工号='" + myCardNo + "' and 日期>='" + time.ToString("yyyy-MM-dd") + "' and 日期<='" + time2.ToString("yyyy-MM-dd") + @"'
                          and  (上班1<>'' or 上班2<>'' or 下班1<>''  or 下班2<>'' 
 
                          or 加班上班1<>''  or 加班下班1<>'' 
-                         or 加班上班2<>''  or 加班上班2<>'')   order by 日期  desc ");
+                         or 加班上班2<>''  or 加班上班2<>'')   order by 日期  desc ) T order by 日期 asc ");
 
                         SQLStringUpdate = " update [验厂_工数表]  set 生产日期='" + strDate + "'   where 工号='" + myCardNo + "' and 生产日期='" + t.ToString("yyyy-MM-dd") + "'  ";
                         DbHelperSQL.ExecuteNonQueryNoTran(SQLStringUpdate);
