@@ -95,9 +95,9 @@ namespace WindowsFormsApplication1.YC
             // Staff with a NULL flag fail the <> test too, so their rows are kept.
             sqlStr = sqlStr + "  delete from  [验厂_工数表] where 工号 in (select 工号 from [人事_员工信息] where 是否需验厂<>'是' ) and [生产日期]>='" + DTStart.ToString("yyyy-MM-dd") + "' and 生产日期<='" + DTEnd.ToString("yyyy-MM-dd") + "'  ";//工数表
             sqlStr = sqlStr + "  delete from  [验厂_工资表] where 工号 in (select 工号 from [人事_员工信息] where 是否需验厂<>'是' ) and [日期]>='" + DTStart.ToString("yyyy-MM-dd") + "' and 日期<='" + DTEnd.ToString("yyyy-MM-dd") + "' ";//工资表
-            // This table is filtered by year and month columns instead of dates, as year >=
-            // selected and month <= selected, compared as text.
-            sqlStr = sqlStr + "  delete from  [验厂_考核表] where 工号 in (select 工号 from [人事_员工信息] where 是否需验厂<>'是' ) and [年份]>='" + this.cmbSelectYear.Text.Replace("'", "''") + "' and 月份<='" + this.cmbSelectMonth.Text.ToString().Replace("'", "''") + "' ";//考核表
+            // This table is filtered by year and month columns instead of dates, as year =
+            // selected and month = selected.
+            sqlStr = sqlStr + "  delete from  [验厂_考核表] where 工号 in (select 工号 from [人事_员工信息] where 是否需验厂<>'是' ) and [年份]='" + this.cmbSelectYear.Text.Replace("'", "''") + "' and 月份='" + this.cmbSelectMonth.Text.ToString().Replace("'", "''") + "' ";//考核表
 
             sqlStr = sqlStr + "  delete from  [验厂_加班信息] where 工号 in (select 工号 from [人事_员工信息] where 是否需验厂<>'是' ) and [加班日期]>='" + DTStart.ToString("yyyy-MM-dd") + "' and 加班日期<='" + DTEnd.ToString("yyyy-MM-dd") + "' ";//加班信息
             sqlStr = sqlStr + "  delete from  [验厂_考勤明细] where 工号 in (select 工号 from [人事_员工信息] where 是否需验厂<>'是' ) and [日期]>='" + DTStart.ToString("yyyy-MM-dd") + "' and 日期<='" + DTEnd.ToString("yyyy-MM-dd") + "'  ";//考勤明细
