@@ -51,7 +51,10 @@ namespace WindowsFormsApplication1.Common
 
         private void gv1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            button7_Click(null, null);
+            if (e.RowIndex >= 0)
+            {
+                button7_Click(null, null);
+            }
         }
 
         /// <summary>

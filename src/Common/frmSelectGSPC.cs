@@ -190,7 +190,7 @@ namespace WindowsFormsApplication1.Common
 
         private void gv1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (gv1.CurrentRow == null)
+            if (gv1.CurrentRow == null || e.RowIndex < 0)
                 return;
 
             double keliao = Convert.ToDouble(gv1.CurrentRow.Cells["领料可产"].Value.ToString());
