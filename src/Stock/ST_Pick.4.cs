@@ -259,7 +259,7 @@ namespace WindowsFormsApplication1.Stock
                           ,[操作日期] 
                           ,[出库还是入库]
                           ,[操作人],仓位 ) values ('" + inNum + @"','" + SqlText(impDt.Rows[k]["货品编码"].ToString())
-                                      + @"','" + DblNum.ToString() + @"','','车间退料',getdate(),'入库','" + frmLogin.loginCardNo + @"','"+SqlText(impDt.Rows[k]["仓位"].ToString())+"')";
+                                      + @"','" + DblNum.ToString("R", CultureInfo.InvariantCulture) + @"','','车间退料',getdate(),'入库','" + frmLogin.loginCardNo + @"','"+SqlText(impDt.Rows[k]["仓位"].ToString())+"')";
                     DbHelperSQL.ExecuteNonQuery(oldString);
                 }
                 impDt.Dispose();
@@ -340,7 +340,7 @@ namespace WindowsFormsApplication1.Stock
                 }
 
                 // As on tab 0, the deduction below only runs if the status update changed a row.
-                if (DbHelperSQL.ExecuteNonQuery(@" update [库存_领料主表] set [审核状态]=1,审核人='" + frmLogin.loginCardNo + @"',审核日期=getdate() where [领料单号]='" + inNum.ToString() + @"' ") > 0)
+                if (DbHelperSQL.ExecuteNonQuery(@" update [库存_领料主表] set [审核状态]=1,审核人='" + frmLogin.loginCardNo + @"',审核日期=getdate() where [领料单号]='" + inNum.ToString() + @"' and isnull([审核状态],0)<>1 ") > 0)
                 {
                     #region 产生库存记录
                     string oldString = @" SELECT a.[编号]
@@ -367,7 +367,7 @@ namespace WindowsFormsApplication1.Stock
                               ,[操作日期] 
                               ,[出库还是入库]
                               ,[操作人],[仓位] ) values ('" + inNum + @"','" + SqlText(impDt.Rows[k]["货品编码"].ToString())
-                                      + @"','" + DblNum.ToString() + @"','','委外领料',getdate(),'出库','" + frmLogin.loginCardNo + @"','" + SqlText(impDt.Rows[k]["仓位"].ToString()) + "')";
+                                      + @"','" + DblNum.ToString("R", CultureInfo.InvariantCulture) + @"','','委外领料',getdate(),'出库','" + frmLogin.loginCardNo + @"','" + SqlText(impDt.Rows[k]["仓位"].ToString()) + "')";
                         DbHelperSQL.ExecuteNonQuery(oldString);
                     }
                     impDt.Dispose();
@@ -407,7 +407,7 @@ namespace WindowsFormsApplication1.Stock
                 }
                 // Outside-processing returns share the workshop return tables. Only the log type
                 // 委外退料 tells them apart.
-                if (DbHelperSQL.ExecuteNonQuery(@" update [库存_车间退料主表] set [审核状态]=1,审核人='" + frmLogin.loginCardNo + @"',审核日期=getdate() where [退料单号]='" + inNum.ToString() + @"' ") > 0)
+                if (DbHelperSQL.ExecuteNonQuery(@" update [库存_车间退料主表] set [审核状态]=1,审核人='" + frmLogin.loginCardNo + @"',审核日期=getdate() where [退料单号]='" + inNum.ToString() + @"' and isnull([审核状态],0)<>1 ") > 0)
                 {
                     #region 产生库存记录
                     string oldString = @" SELECT a.[编号]
@@ -428,7 +428,7 @@ namespace WindowsFormsApplication1.Stock
                             oldString = @" insert into  [库存_现存量] ([货品编码]
                                   ,[数量]
                                   ,[备注],[仓库编号])  values ('" + SqlText(impDt.Rows[k]["货品编码"].ToString())
-                                          + @"','" + SqlText(impDt.Rows[k]["数量"].ToString()) + @"','" + SqlText(impDt.Rows[k]["备注"].ToString()) + @"','" + SqlText(impDt.Rows[k]["仓位"].ToString()) + @"') ";
+                                          + @"','" + Convert.ToDouble(impDt.Rows[k]["数量"].ToString()).ToString("R", CultureInfo.InvariantCulture) + @"','" + SqlText(impDt.Rows[k]["备注"].ToString()) + @"','" + SqlText(impDt.Rows[k]["仓位"].ToString()) + @"') ";
                         }
                         else
                         {
@@ -448,7 +448,7 @@ namespace WindowsFormsApplication1.Stock
                                   ,[操作日期] 
                                   ,[出库还是入库]
                                   ,[操作人],仓位 ) values ('" + inNum + @"','" + SqlText(impDt.Rows[k]["货品编码"].ToString())
-                                      + @"','" + DblNum.ToString() + @"','','委外退料',getdate(),'入库','" + frmLogin.loginCardNo + @"','" + SqlText(impDt.Rows[k]["仓位"].ToString()) + "')";
+                                      + @"','" + DblNum.ToString("R", CultureInfo.InvariantCulture) + @"','','委外退料',getdate(),'入库','" + frmLogin.loginCardNo + @"','" + SqlText(impDt.Rows[k]["仓位"].ToString()) + "')";
                         DbHelperSQL.ExecuteNonQuery(oldString);
                     }
                     impDt.Dispose();
