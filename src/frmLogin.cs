@@ -406,7 +406,7 @@ namespace WindowsFormsApplication1
         private void InsertGV(string hpCode, double syNum, string parentHpCode, string jhdh, string mytype)
         {
             string strSql = @" SELECT a.[子货品编码],b.货品名称,b.规格
-                      ,a.[数量]/ a.[基础数量] as 使用数量,b.[领料方式],b.[生产形式]
+                      ,a.[数量]/ isnull(a.[基础数量],1) as 使用数量,b.[领料方式],b.[生产形式]
                       FROM [生产_货品关系]  a left join 生产_货品物料 b on a.子货品编码=b.货品编码
                      where 父货品编码='" + SqlText(hpCode) + "' order by 顺序 ";
             DataTable dt = DbHelperSQL.ExecuteDataSet(strSql).Tables[0];
@@ -420,7 +420,7 @@ namespace WindowsFormsApplication1
                           ,[数量]
                           ,[计划单号]
                           ,[类型]
-                          ,[父货品编码] ) values ('" + SqlText(dt.Rows[i]["子货品编码"].ToString()) + "','','" + Convert.ToInt32(actNum) + "','" + SqlText(jhdh) + "','" + SqlText(mytype) + "','" + SqlText(parentHpCode) + "') ";
+                          ,[父货品编码] ) values ('" + SqlText(dt.Rows[i]["子货品编码"].ToString()) + "','','" + actNum + "','" + SqlText(jhdh) + "','" + SqlText(mytype) + "','" + SqlText(parentHpCode) + "') ";
                     DbHelperSQL.ExecuteNonQuery(strSql);
                 }
                 else

@@ -272,7 +272,7 @@ namespace WindowsFormsApplication1.Product
         {
 
             string sqlStr = @" SELECT a.[子货品编码],b.货品名称,b.规格
-                      ,a.[数量]/ a.[基础数量] as 使用数量,b.[领料方式],b.[生产形式],c.[仓位编码],c.[供应方式]
+                      ,a.[数量]/ isnull(a.[基础数量],1) as 使用数量,b.[领料方式],b.[生产形式],c.[仓位编码],c.[供应方式]
                       FROM [生产_货品关系]  a left join 生产_货品物料 b on a.子货品编码=b.货品编码
                     
                     left join [View_生产_货品信息] c on a.子货品编码=c.货品编码
@@ -286,8 +286,7 @@ namespace WindowsFormsApplication1.Product
                 {
 
                     // Each quantity is the scheduled quantity times 数量/基础数量. For example, 10 units
-                    // with 数量 3 and 基础数量 2 gives 10 × 1.5 = 15. Convert.ToInt32 rounds halves to
-                    // even, so 2.5 is stored as 2 and 3.5 as 4.
+                    // with 数量 3 and 基础数量 2 gives 10 × 1.5 = 15. Fractional quantities are kept.
                     double xh = syNum * Convert.ToDouble(dt.Rows[i]["使用数量"].ToString());
 
 
@@ -298,7 +297,7 @@ namespace WindowsFormsApplication1.Product
                           ,[类型]
                           ,[父货品编码],[仓位],[供应类型] ) values ('" +
                         SqlText(dt.Rows[i]["子货品编码"].ToString()) + "','" + "','" +
-                       Convert.ToInt32(xh) + "','" + pcjh + "','排产','" + SqlText(parentHpCode) + "','" + SqlText(dt.Rows[i]["仓位编码"].ToString()) + "','" + SqlText(dt.Rows[i]["供应方式"].ToString()) + "' ) ";
+                       xh + "','" + pcjh + "','排产','" + SqlText(parentHpCode) + "','" + SqlText(dt.Rows[i]["仓位编码"].ToString()) + "','" + SqlText(dt.Rows[i]["供应方式"].ToString()) + "' ) ";
                     DbHelperSQL.ExecuteNonQuery(sqlStr);
                 }
 

@@ -341,7 +341,7 @@ namespace WindowsFormsApplication1.Product
 
 
             string strSql = @" SELECT a.[子货品编码],b.货品名称,b.规格
-                      ,a.[数量]/ a.[基础数量] as 使用数量,b.[领料方式],b.[生产形式],c.[仓位编码],c.[供应方式]
+                      ,a.[数量]/ isnull(a.[基础数量],1) as 使用数量,b.[领料方式],b.[生产形式],c.[仓位编码],c.[供应方式]
                       FROM [生产_货品关系]  a left join 生产_货品物料 b on a.子货品编码=b.货品编码
 
                         left join [View_生产_货品信息] c on a.子货品编码=c.货品编码
@@ -356,14 +356,14 @@ namespace WindowsFormsApplication1.Product
                     // For example, order 50 with child use 2 per 1 gives 100. A phantom at 0.5
                     // whose child uses 3 gives 50 × 0.5 × 3 = 75.
                     double gvNum = syNum * Convert.ToDouble(dt.Rows[j]["使用数量"].ToString());
-                    // Convert.ToInt32 rounds half to even, so 2.5 is stored as 2 and 3.5 as 4. The
-                    // name column is left empty.
+                    // The quantity is stored as computed, fractions kept. The name column is left
+                    // empty.
                     DbHelperSQL.ExecuteNonQuery(@" insert into [生产_子料用量]   ([货品编码]
                           ,[货品名称]
                           ,[数量]
                           ,[计划单号]
                           ,[类型]
-                          ,[父货品编码],仓位,[供应类型] ) values ('" + SqlText(dt.Rows[j]["子货品编码"].ToString()) + @"','','" + Convert.ToInt32(gvNum) + @"','" + SqlText(pcjh) + @"','排产','" + SqlText(parentHpCode) + @"','" + SqlText(dt.Rows[j]["仓位编码"].ToString()) + @"','" + SqlText(dt.Rows[j]["供应方式"].ToString()) + @"' ) ");
+                          ,[父货品编码],仓位,[供应类型] ) values ('" + SqlText(dt.Rows[j]["子货品编码"].ToString()) + @"','','" + gvNum + @"','" + SqlText(pcjh) + @"','排产','" + SqlText(parentHpCode) + @"','" + SqlText(dt.Rows[j]["仓位编码"].ToString()) + @"','" + SqlText(dt.Rows[j]["供应方式"].ToString()) + @"' ) ");
 
                 }
                 else

@@ -176,7 +176,7 @@ left join (select sum(数量) as 数量,计划单号,货品编码 from [View_库
             // 使用数量 is the usage per single parent unit. For example, 数量 3 with 基础数量 2 gives 1.5,
             // and for syNum 10 that becomes 15.
             string strSql = @" SELECT a.[子货品编码],b.货品名称,b.规格
-                      ,a.[数量]/ a.[基础数量] as 使用数量,b.[领料方式],b.[生产形式]
+                      ,a.[数量]/ isnull(a.[基础数量],1) as 使用数量,b.[领料方式],b.[生产形式]
                       FROM [生产_货品关系]  a left join 生产_货品物料 b on a.子货品编码=b.货品编码
                      where 父货品编码='" + SqlText(hpCode) + "' order by 顺序 ";
             System.Data.DataTable dt1 = DbHelperSQL.ExecuteDataSet(strSql).Tables[0];

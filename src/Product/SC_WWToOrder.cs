@@ -328,7 +328,7 @@ namespace WindowsFormsApplication1.Product
             // 使用数量 is the per-parent usage. For example, 数量 3 over 基础数量 2 gives 1.5 per parent, so
             // a demand of 10 needs 15.
             string sql = @" SELECT a.[子货品编码],b.货品名称,b.规格
-                      ,a.[数量]/ a.[基础数量] as 使用数量,b.[领料方式],b.[生产形式],c.仓位编码,c.[供应方式]
+                      ,a.[数量]/ isnull(a.[基础数量],1) as 使用数量,b.[领料方式],b.[生产形式],c.仓位编码,c.[供应方式]
                       FROM [生产_货品关系]  a left join 生产_货品物料 b on a.子货品编码=b.货品编码 left join [View_生产_货品信息] c on a.子货品编码=c.货品编码
                      where 父货品编码='" + (hpCode ?? "").Replace("'", "''") + "' order by 顺序 ";
             DataTable dt = DbHelperSQL.ExecuteDataSet(sql).Tables[0];
