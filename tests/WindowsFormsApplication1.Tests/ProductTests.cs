@@ -368,6 +368,8 @@ namespace WindowsFormsApplication1.Tests
             Bom b = MakeBom();
             string w2 = Item("W", "", "", b);
             Relation(w2, b.C1, 1, 1, 1);
+            // a fractional use with no 基础数量, read as 1 per unit
+            Db.Exec("insert into [生产_货品关系] ([父货品编码],[子货品编码],[数量],[基础数量],[顺序]) values (@p,@c,0.4,null,2)", P("@p", w2), P("@c", b.C2));
             string s1 = Supplier(), s2 = Supplier();
             string plan = MainPlan();
             Db.Exec("insert into [生产_物料需求计划] ([主生产计划],[货品编码],[顺序],[需求数量],[委外]) values (@m,@p,1,10,10)", P("@m", plan), P("@p", b.P));
@@ -397,7 +399,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal(b.P, Db.Scalar("select 货品编码 from [采购_订单子表] where 订单编号=@o", P("@o", o1)));
             Assert.Equal("4", Db.Scalar("select 采购数量 from [采购_订单子表] where 订单编号=@o and 货品编码=@p", P("@o", o2), P("@p", w2)));
             Assert.Equal(new Dictionary<string, double> { { b.C1, 20 }, { b.C2, 15 } }, Components("委外", o1));
-            Assert.Equal(new Dictionary<string, double> { { b.C1, 4 } }, Components("委外", o2));
+            Assert.Equal(new Dictionary<string, double> { { b.C1, 4 }, { b.C2, 1.6 } }, Components("委外", o2));
 
             // the order's component list opens from the plan's orders
             DataGridView orderGrid = Ui.Find<DataGridView>(mrp, "gv2");

@@ -160,6 +160,7 @@ namespace WindowsFormsApplication1.Tests
             string off = Db.NewCode("YC");
             Db.Exec("insert into [人事_员工信息] ([工号],[姓名],[是否需验厂]) values (@g,'不验厂','否')", P("@g", off));
             Db.Exec("insert into [验厂_工资表] ([工号],[日期],[应发合计]) values (@g,@d,1)", P("@g", off), P("@d", month));
+            Db.Exec("insert into [验厂_考核表] ([工号],[年份],[月份]) values (@g,@y,'3'),(@g,@y,'2')", P("@g", off), P("@y", year.ToString()));
 
             YC_Info yc = new YC_Info();
             yc.Show();
@@ -183,6 +184,8 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal(Convert.ToDouble(r["应发合计"]) - 200 - Convert.ToDouble(r["个税"]) - 100, Convert.ToDouble(r["实发工资"]), 3);
             Assert.Equal("114", Db.Scalar("select [总得分] from [验厂_考核表] where [工号]=@g", P("@g", gh)));
             Assert.Equal("0", Db.Scalar("select count(*) from [验厂_工资表] where [工号]=@g", P("@g", off)));
+            // of the other months, none is touched
+            Assert.Equal("2", Db.Scalar("select [月份] from [验厂_考核表] where [工号]=@g", P("@g", off)));
 
             DataGridViewRow shown = RowsOf(Grid(yc, "gv1"), "工号", gh).Single();
             Assert.Equal(name, shown.Cells["姓名"].Value);

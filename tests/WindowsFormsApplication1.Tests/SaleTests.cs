@@ -105,6 +105,17 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Empty(Ui.Answering(() => Ui.Click(single, "button2_Click")));
                 Assert.Equal("13", Convert.ToDecimal(Db.Scalar("select [预设售价1] from [销售_货品价目] where [存货编码]=@c", new SqlParameter("@c", item))).ToString("0.##"));
                 Assert.Equal("1", Db.Scalar("select count(*) from [销售_货品价目] where [存货编码]=@c", new SqlParameter("@c", item)));
+
+                // an item with no price record picked after one with a record gets its own record
+                string other = NewItem("价目货品二");
+                Ui.Click(list, "toolAdd_Click");
+                single = list.OwnedForms.OfType<SA_PriceSingle>().Last();
+                single.getReturn1(item);
+                single.getReturn1(other);
+                Ui.Find<TextBox>(single, "txtPrice1").Text = "7";
+                Assert.Empty(Ui.Answering(() => Ui.Click(single, "button2_Click")));
+                Assert.Equal("13", Convert.ToDecimal(Db.Scalar("select [预设售价1] from [销售_货品价目] where [存货编码]=@c", new SqlParameter("@c", item))).ToString("0.##"));
+                Assert.Equal("7", Convert.ToDecimal(Db.Scalar("select [预设售价1] from [销售_货品价目] where [存货编码]=@c", new SqlParameter("@c", other))).ToString("0.##"));
             }
         }
 
@@ -175,6 +186,18 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Empty(Ui.Answering(() => Ui.Click(single, "button2_Click")));
                 DataTable saved = Db.Query("select [名称],[客户级别],[付款方式],[税率] from [销售_客户档案] where [客户编码]=@c", new SqlParameter("@c", code2));
                 Assert.Equal(new object[] { "乙公司改", level.ToString(), pay.ToString(), 13.0 }, saved.Rows[0].ItemArray);
+
+                // 连续保存 of an edited customer leaves the form for a new one, which is added
+                Select(gv, "客户编码", code2);
+                Ui.Click(list, "toolUpdate_Click");
+                single = list.OwnedForms.OfType<SA_CustSingle>().Last();
+                Assert.Empty(Ui.Answering(() => Ui.Click(single, "button1_Click")));
+                string code3 = Db.NewCode("kh");
+                Ui.Find<TextBox>(single, "txtCustNo").Text = code3;
+                Ui.Find<TextBox>(single, "txtName").Text = "丙公司";
+                Assert.Empty(Ui.Answering(() => Ui.Click(single, "button2_Click")));
+                Assert.Equal("乙公司改", Db.Scalar("select [名称] from [销售_客户档案] where [客户编码]=@c", new SqlParameter("@c", code2)));
+                Assert.Equal("丙公司", Db.Scalar("select [名称] from [销售_客户档案] where [客户编码]=@c", new SqlParameter("@c", code3)));
             }
         }
 
@@ -242,6 +265,23 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(3, Convert.ToInt32(lines.Rows[0]["退货数量"]));
                 Assert.Equal("破损", lines.Rows[0]["备注"].ToString());
                 Assert.Contains(thdh, Column(Ui.Find<DataGridView>(list, "gv1"), "退货单号"));
+
+                // 保存新增 leaves an empty slip, so saving again adds no line twice
+                single = NewReturn(list, cust);
+                Ui.Answering(() => Ui.Click(single, "button1_Click"), f =>
+                {
+                    if (!(f is SA_BackSelect)) return null;
+                    DataGridViewRow row = Ui.Find<DataGridView>(f, "gv1").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["出货单号"].Value.ToString() == fhdh);
+                    row.Cells["选择"].Value = true;
+                    row.Cells["退货数量"].Value = "1";
+                    Ui.Click(f, "button2_Click");
+                    return null;
+                });
+                Assert.Empty(Ui.Answering(() => Ui.Click(single, "btnSaveAndNew_Click")));
+                Assert.Equal("", Ui.Find<Label>(single, "lbKHBM").Text);
+                Assert.Equal(new[] { "请选择需退货品!" }, Ui.Answering(() => Ui.Click(single, "button2_Click_1")));
+                Assert.Equal("2", Db.Scalar("select count(*) from [销售_退货子单] where [出货单号]=@d", new SqlParameter("@d", fhdh)));
+                single.Close();
             }
         }
 
@@ -375,6 +415,16 @@ namespace WindowsFormsApplication1.Tests
                 Ui.Find<DataGridView>(query, "gvResult").Rows.Add("客户编码", "等于", cust, "并且");
                 Ui.Click(query, "button2_Click");
                 Assert.Contains(cust, list.QueryTJ);
+                Assert.Equal(new[] { cust }, Column(Ui.Find<DataGridView>(list, "gv1"), "客户编码"));
+
+                // reopened, the dialog shows the row back; a first row joined with 或者 still filters
+                Ui.Click(list, "toolQuery_Click");
+                query = list.OwnedForms.OfType<frmQuery>().Last();
+                DataGridView result = Ui.Find<DataGridView>(query, "gvResult");
+                Assert.Equal(new object[] { "客户编码", "等于", cust, "并且" }, result.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow).Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+                result.Rows.Clear();
+                result.Rows.Add("客户编码", "等于", cust, "或者");
+                Ui.Click(query, "button2_Click");
                 Assert.Equal(new[] { cust }, Column(Ui.Find<DataGridView>(list, "gv1"), "客户编码"));
             }
         }
