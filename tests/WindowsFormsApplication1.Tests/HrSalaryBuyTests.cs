@@ -14,7 +14,7 @@ using Xunit;
 namespace WindowsFormsApplication1.Tests
 {
     /// <summary>
-    /// HR, salary and purchasing windows (issue 9): roster, employees, special pay, work-count
+    /// HR, salary and purchasing windows: roster, employees, special pay, work-count
     /// plan pick, requisitions to purchase orders, supplier pick.
     /// </summary>
     public class HrSalaryBuyTests

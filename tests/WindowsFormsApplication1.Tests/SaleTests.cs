@@ -11,7 +11,7 @@ using Xunit;
 namespace WindowsFormsApplication1.Tests
 {
     /// <summary>
-    /// Sales (issue 7): prices, customers, sales returns, the order price pick and the delivery
+    /// Sales: prices, customers, sales returns, the order price pick and the delivery
     /// warning list, driven through the list windows that own the entry forms.
     /// </summary>
     public class SaleTests
