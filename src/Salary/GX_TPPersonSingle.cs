@@ -59,19 +59,19 @@ namespace WindowsFormsApplication1.Salary
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
 
-            this.groupBox1.Controls.Add((Control)this.txtSHR);
-            this.groupBox1.Controls.Add((Control)this.label2);
-            this.groupBox1.Controls.Add((Control)this.txtDemo);
-            this.groupBox1.Controls.Add((Control)this.label1);
-            this.groupBox1.Controls.Add((Control)this.txtJE);
-            this.groupBox1.Controls.Add((Control)this.label6);
-            this.groupBox1.Controls.Add((Control)this.dtp1);
-            this.groupBox1.Controls.Add((Control)this.label5);
-            this.groupBox1.Controls.Add((Control)this.button4);
-            this.groupBox1.Controls.Add((Control)this.txtName);
-            this.groupBox1.Controls.Add((Control)this.label4);
-            this.groupBox1.Controls.Add((Control)this.txtCode);
-            this.groupBox1.Controls.Add((Control)this.label3);
+            this.groupBox1.Controls.Add(this.txtSHR);
+            this.groupBox1.Controls.Add(this.label2);
+            this.groupBox1.Controls.Add(this.txtDemo);
+            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.txtJE);
+            this.groupBox1.Controls.Add(this.label6);
+            this.groupBox1.Controls.Add(this.dtp1);
+            this.groupBox1.Controls.Add(this.label5);
+            this.groupBox1.Controls.Add(this.button4);
+            this.groupBox1.Controls.Add(this.txtName);
+            this.groupBox1.Controls.Add(this.label4);
+            this.groupBox1.Controls.Add(this.txtCode);
+            this.groupBox1.Controls.Add(this.label3);
 
             this.groupBox1.Location = new System.Drawing.Point(12, -3);
             this.groupBox1.Name = "groupBox1";
@@ -225,10 +225,10 @@ namespace WindowsFormsApplication1.Salary
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(377, 303);
-            this.Controls.Add((Control)this.button5);
-            this.Controls.Add((Control)this.button2);
-            this.Controls.Add((Control)this.button1);
-            this.Controls.Add((Control)this.groupBox1);
+            this.Controls.Add(this.button5);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.groupBox1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = (Icon)a.GetObject("$this.Icon");
             this.MaximizeBox = false;
