@@ -169,8 +169,7 @@ namespace WindowsFormsApplication1.Product
                         return;
                     }
 
-                    double slCheck;
-                    if (!double.TryParse(gv1.Rows[i].Cells["排产数量"].Value.ToString(), out slCheck))
+                    if (!DbHelperSQL.IsFloatNum(gv1.Rows[i].Cells["排产数量"].Value.ToString()))
                     {
                         MessageBox.Show("货品[" + gv1.Rows[i].Cells["货品名称"].Value.ToString() + "]排产数量不是有效数字,不允许操作!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
