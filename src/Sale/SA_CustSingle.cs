@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -804,16 +804,23 @@ namespace WindowsFormsApplication1.Sale
 		{
 			// KeyPreview is on, so these shortcuts reach the form even while a child control has
 			// focus. Ctrl+N saves and continues, Ctrl+S saves and closes, and Ctrl+F4 falls
-			// through to Close.
+			// through to Close. The saves run only while their buttons are enabled, so an approved
+			// record stays unsaved.
 			if (e.Control)
 			{
 				switch (e.KeyCode)
 				{
 				case Keys.N:
-					this.button1_Click(null, null);
+					if (this.button1.Enabled)
+					{
+						this.button1_Click(null, null);
+					}
 					return;
 				case Keys.S:
-					this.button2_Click(null, null);
+					if (this.button2.Enabled)
+					{
+						this.button2_Click(null, null);
+					}
 					return;
 				case Keys.F4:
 					break;

@@ -187,6 +187,22 @@ namespace WindowsFormsApplication1.Tests
                 DataTable saved = Db.Query("select [名称],[客户级别],[付款方式],[税率] from [销售_客户档案] where [客户编码]=@c", new SqlParameter("@c", code2));
                 Assert.Equal(new object[] { "乙公司改", level.ToString(), pay.ToString(), 13.0 }, saved.Rows[0].ItemArray);
 
+                // an approved customer opens with both saves disabled, and Ctrl+S and Ctrl+N save
+                // nothing either
+                Db.Exec("update [销售_客户档案] set [审核状态]=1 where [客户编码]=@c", new SqlParameter("@c", code2));
+                Select(gv, "客户编码", code2);
+                Ui.Click(list, "toolUpdate_Click");
+                single = list.OwnedForms.OfType<SA_CustSingle>().Last();
+                Ui.Find<TextBox>(single, "txtName").Text = "已审核改";
+                Assert.Empty(Ui.Answering(() =>
+                {
+                    Ui.Call(single, "SA_CustSingle_KeyDown", single, new KeyEventArgs(Keys.Control | Keys.S));
+                    Ui.Call(single, "SA_CustSingle_KeyDown", single, new KeyEventArgs(Keys.Control | Keys.N));
+                }));
+                Assert.Equal("乙公司改", Db.Scalar("select [名称] from [销售_客户档案] where [客户编码]=@c", new SqlParameter("@c", code2)));
+                single.Close();
+                Db.Exec("update [销售_客户档案] set [审核状态]=0 where [客户编码]=@c", new SqlParameter("@c", code2));
+
                 // 连续保存 of an edited customer leaves the form for a new one, which is added
                 Select(gv, "客户编码", code2);
                 Ui.Click(list, "toolUpdate_Click");
