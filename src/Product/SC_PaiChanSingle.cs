@@ -438,14 +438,19 @@ namespace WindowsFormsApplication1.Product
         public void getReturnUserCode(string hpCode)
         {
             // Leaves the fields unchanged when the code is not in the goods view.
-            string strSql = "SELECT [编号]\r\n                      ,[货品编码]\r\n                      ,[货品名称]\r\n                      ,[规格]\r\n                      ,[单位]\r\n                      ,[货品类型名称]\r\n                      ,[货品类型]\r\n                      ,[生产形式]\r\n                      ,[备注]\r\n                      ,[是否采购]\r\n                      ,[是否销售]\r\n                      ,[是否委外]\r\n                      ,[是否自制]\r\n                      ,[供应方式]\r\n                      ,[入库仓位]\r\n                      ,[生产车间]\r\n                      ,[现存量]\r\n                      ,[采购未回]\r\n                      ,[需领数量]\r\n                      ,[已领数量]\r\n                  FROM [View_生产_货品信息] where [货品编码]='" + SqlText(hpCode) + "'";
+            string strSql = "SELECT [编号]\r\n                      ,[货品编码]\r\n                      ,[货品名称]\r\n                      ,[规格]\r\n                      ,[单位]\r\n                      ,[货品类型名称]\r\n                      ,[货品类型]\r\n                      ,[生产形式]\r\n                      ,[备注]\r\n                      ,[是否采购]\r\n                      ,[是否销售]\r\n                      ,[是否委外]\r\n                      ,[是否自制]\r\n                      ,[供应方式]\r\n                      ,[入库仓位],[仓位编码]\r\n                      ,[生产车间]\r\n                      ,[现存量]\r\n                      ,[采购未回]\r\n                      ,[需领数量]\r\n                      ,[已领数量]\r\n                  FROM [View_生产_货品信息] where [货品编码]='" + SqlText(hpCode) + "'";
             DataTable dt = DbHelperSQL.ExecuteDataSet(strSql).Tables[0];
             if (dt.Rows.Count != 0)
             {
                 txtCode.Text = hpCode;
                 txtName.Text = dt.Rows[0]["货品名称"].ToString();
                 txtGYFS.Text = dt.Rows[0]["供应方式"].ToString();
-                txtRKCW.Text = dt.Rows[0]["入库仓位"].ToString();
+                // The view gives 入库仓位 by name and 仓位编码 by code, and the combo is keyed by
+                // code. An item without a warehouse leaves the combo as it was.
+                if (dt.Rows[0]["仓位编码"].ToString() != "")
+                {
+                    txtRKCW.SelectedValue = dt.Rows[0]["仓位编码"].ToString();
+                }
                 if (dt.Rows[0]["生产车间"].ToString() != "")
                 {
                     // The view gives the workshop by name, and the combo is keyed by department

@@ -179,6 +179,8 @@ namespace WindowsFormsApplication1.Tests
             Ui.Find<TextBox>(single, "txtNum").Text = "10";
             // workshop and warehouse picked from the keyboard, each confirmed with Enter
             ComboBox dept = Ui.Find<ComboBox>(single, "cmbDept"), wh = Ui.Find<ComboBox>(single, "txtRKCW");
+            // the picked item brings its own warehouse
+            Assert.Equal(b.Wh, wh.SelectedValue);
             dept.SelectedValue = Convert.ToInt32(b.Dept);
             Ui.PressEnter(dept);
             wh.SelectedValue = b.Wh;
