@@ -14,6 +14,9 @@ namespace WindowsFormsApplication1
         public BarCode()
         {
             printDocument.PrintPage += new PrintPageEventHandler(printDocument_PrintPage);
+            // The dialog edits the document's own settings, so the printer and pages chosen there
+            // are the ones printed.
+            printDialog.Document = printDocument;
         }
 
         public string CreateBarCode(string s1, string s2, string s3)
@@ -177,8 +180,13 @@ namespace WindowsFormsApplication1
             float x = 1f;
             float h = 40f;
             // No start or stop pattern is added here; characters at even indexes go to str and odd
-            // indexes to str2, to be interleaved as bars and spaces.
+            // indexes to str2, to be interleaved as bars and spaces. Digits pair up, so an odd
+            // count gets a leading 0: "123" is drawn as "0123".
             s = s.ToString().ToUpper();
+            if (s.Length % 2 == 1)
+            {
+                s = "0" + s;
+            }
             string str = "", str2 = "";
             for (int i = 0; i < s.Length; i++)
             {
@@ -230,8 +238,6 @@ namespace WindowsFormsApplication1
             {
                 if (j % 2 == 0)
                 {
-                    // An odd-length input makes str4 longer than str5, so the odd-step Substring
-                    // runs past the end of str5 and throws.
                     stran123 += str4.Substring(j / 2, 1);
                 }
                 else

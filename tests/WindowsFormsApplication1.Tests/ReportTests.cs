@@ -306,6 +306,12 @@ namespace WindowsFormsApplication1.Tests
                 Assert.True(Dark(code25, 2, 2, 3, 40));
                 Assert.True(Dark(code25, 0, 43, 200, 60));
             }
+            using (Bitmap odd = Load(barCode.get25("123")))
+            {
+                // an odd count of digits is drawn too
+                Assert.True(Dark(odd, 0, 2, 1, 40));
+                Assert.True(Dark(odd, 0, 43, 200, 60));
+            }
         }
     }
 }
