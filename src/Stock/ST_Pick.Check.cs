@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Data;
+using System.Data.SqlClient;
 using System.Globalization;
 using System.Windows.Forms;
  
@@ -18,6 +20,33 @@ namespace WindowsFormsApplication1.Stock
         private static string SqlText(string value)
         {
             return value == null ? "" : value.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// Runs the header status update and then each line's stock batch on one connection, in
+        /// one transaction. Nothing is kept unless the status update touched a row and every batch
+        /// ran: a failing batch throws, and closing the connection rolls the status back with it.
+        /// </summary>
+        private static bool ExecuteCheckTran(string headSql, ArrayList lineSqls)
+        {
+            using (SqlConnection conn = new SqlConnection(DbHelperSQL.connectionString))
+            {
+                conn.Open();
+                SqlTransaction tran = conn.BeginTransaction();
+                SqlCommand cmd = new SqlCommand(headSql, conn, tran);
+                if (cmd.ExecuteNonQuery() == 0)
+                {
+                    tran.Rollback();
+                    return false;
+                }
+                foreach (string sql in lineSqls)
+                {
+                    cmd.CommandText = sql;
+                    cmd.ExecuteNonQuery();
+                }
+                tran.Commit();
+                return true;
+            }
         }
 
         /// <summary>
@@ -135,35 +164,32 @@ namespace WindowsFormsApplication1.Stock
                     return;
                 }
               
-                // Stock is only deducted when the status update touched a row, which ties the
-                // deduction to the slip number found in the header table.
-                if (DbHelperSQL.ExecuteNonQuery(@" update [库存_领料主表] set [审核状态]=1,审核人='" + frmLogin.loginCardNo + "',审核日期=getdate() where [领料单号]='" + inNum.ToString() + @"' and isnull([审核状态],0)<>1 ") > 0)
-                {
-                    #region 扣减库存
-                    string oldString = @" SELECT a.[编号]
+                #region 扣减库存
+                string oldString = @" SELECT a.[编号]
                                   ,a.[领料单号]
                                   ,a.[货品编码]
                                   ,a.[数量] 
                                   ,a.[备注],a.[仓位]
                               FROM [库存_领料子表] a  where a.[领料单号]='" + inNum + @"' ";
 
-                    // Here the lines are read one by one rather than grouped, so each line
-                    // produces its own deduction and its own log row.
-                    DataTable impDt = DbHelperSQL.ExecuteDataSet(oldString).Tables[0];
-                    for (int k = 0; k < impDt.Rows.Count; k++)
-                    {
-                        // The quantity is written with the "R" format and invariant culture, so
-                        // the SQL always gets a dot decimal separator whatever the machine's
-                        // culture. For example, 2.5 stays "2.5" and never becomes "2,5".
-                        oldString = @" update [库存_现存量] set [数量]=[数量] - "
-                                      + Convert.ToDouble(impDt.Rows[k]["数量"].ToString()).ToString("R", CultureInfo.InvariantCulture) + @"
+                // Here the lines are read one by one rather than grouped, so each line
+                // produces its own deduction and its own log row.
+                DataTable impDt = DbHelperSQL.ExecuteDataSet(oldString).Tables[0];
+                ArrayList lineSqls = new ArrayList();
+                for (int k = 0; k < impDt.Rows.Count; k++)
+                {
+                    // The quantity is written with the "R" format and invariant culture, so
+                    // the SQL always gets a dot decimal separator whatever the machine's
+                    // culture. For example, 2.5 stays "2.5" and never becomes "2,5".
+                    oldString = @" update [库存_现存量] set [数量]=[数量] - "
+                                  + Convert.ToDouble(impDt.Rows[k]["数量"].ToString()).ToString("R", CultureInfo.InvariantCulture) + @"
                                       ,[备注]='" + SqlText(impDt.Rows[k]["备注"].ToString()) + @"' where  [货品编码]='" + SqlText(impDt.Rows[k]["货品编码"].ToString()) + @"' and [仓库编号]='"+SqlText(impDt.Rows[k]["仓位"].ToString())+"' ";
 
-                        double DblNum = Convert.ToDouble(impDt.Rows[k]["数量"].ToString());
+                    double DblNum = Convert.ToDouble(impDt.Rows[k]["数量"].ToString());
 
-                        // The stock update and the movement log insert are sent together as one
-                        // batch for each line.
-                        oldString += @" insert into [库存_出入库子表] ([出入库单号]
+                    // The stock update and the movement log insert are sent together as one
+                    // batch for each line.
+                    oldString += @" insert into [库存_出入库子表] ([出入库单号]
                                   ,[货品编码]
                                   ,[数量]
                                   ,[备注]
@@ -171,14 +197,19 @@ namespace WindowsFormsApplication1.Stock
                                   ,[操作日期] 
                                   ,[出库还是入库]
                                   ,[操作人],[仓位] ) values ('" + inNum + @"','" + SqlText(impDt.Rows[k]["货品编码"].ToString())
-                                  + @"','" + DblNum.ToString("R", CultureInfo.InvariantCulture) + @"','','车间领料',getdate(),'出库','" + frmLogin.loginCardNo + @"','"+SqlText(impDt.Rows[k]["仓位"].ToString())+"' )";
-                        // One round trip per line, so a slip with n lines runs n batches after the
-                        // status update.
-                        DbHelperSQL.ExecuteNonQuery(oldString);
-                    }
-                    impDt.Dispose();
-                    #endregion
+                              + @"','" + DblNum.ToString("R", CultureInfo.InvariantCulture) + @"','','车间领料',getdate(),'出库','" + frmLogin.loginCardNo + @"','"+SqlText(impDt.Rows[k]["仓位"].ToString())+"' )";
+                    // One round trip per line, so a slip with n lines runs n batches after the
+                    // status update.
+                    lineSqls.Add(oldString);
+                }
+                impDt.Dispose();
+                #endregion
 
+                // Stock is only deducted when the status update touched a row, which ties the
+                // deduction to the slip number found in the header table. Both run in one
+                // transaction, so a failing line leaves the slip unapproved and its stock as it was.
+                if (ExecuteCheckTran(@" update [库存_领料主表] set [审核状态]=1,审核人='" + frmLogin.loginCardNo + "',审核日期=getdate() where [领料单号]='" + inNum.ToString() + @"' and isnull([审核状态],0)<>1 ", lineSqls))
+                {
                     // Reloads the grid and aims to return to the row that was approved.
                     returnBind(detailId);
                 }
@@ -339,27 +370,25 @@ namespace WindowsFormsApplication1.Stock
                     return;
                 }
 
-                // As on tab 0, the deduction below only runs if the status update changed a row.
-                if (DbHelperSQL.ExecuteNonQuery(@" update [库存_领料主表] set [审核状态]=1,审核人='" + frmLogin.loginCardNo + @"',审核日期=getdate() where [领料单号]='" + inNum.ToString() + @"' and isnull([审核状态],0)<>1 ") > 0)
-                {
-                    #region 产生库存记录
-                    string oldString = @" SELECT a.[编号]
+                #region 产生库存记录
+                string oldString = @" SELECT a.[编号]
                       ,a.[领料单号]
                       ,a.[货品编码]
                       ,a.[数量] 
                       ,a.[备注],A.[仓位]
                   FROM [库存_领料子表] a  where a.[领料单号]='" + inNum + @"' ";
 
-                    DataTable impDt = DbHelperSQL.ExecuteDataSet(oldString).Tables[0];
-                    for (int k = 0; k < impDt.Rows.Count; k++)
-                    {
-                        oldString = @" update [库存_现存量] set [数量]=[数量] - "
-                                      + Convert.ToDouble(impDt.Rows[k]["数量"].ToString()).ToString("R", CultureInfo.InvariantCulture) + @"
+                DataTable impDt = DbHelperSQL.ExecuteDataSet(oldString).Tables[0];
+                ArrayList lineSqls = new ArrayList();
+                for (int k = 0; k < impDt.Rows.Count; k++)
+                {
+                    oldString = @" update [库存_现存量] set [数量]=[数量] - "
+                                  + Convert.ToDouble(impDt.Rows[k]["数量"].ToString()).ToString("R", CultureInfo.InvariantCulture) + @"
                                       ,[备注]='" + SqlText(impDt.Rows[k]["备注"].ToString()) + @"' where  [货品编码]='" + SqlText(impDt.Rows[k]["货品编码"].ToString()) + @"' and [仓库编号]='" + SqlText(impDt.Rows[k]["仓位"].ToString()) + "' ";
 
-                        double DblNum = Convert.ToDouble(impDt.Rows[k]["数量"].ToString());
+                    double DblNum = Convert.ToDouble(impDt.Rows[k]["数量"].ToString());
 
-                        oldString += @" insert into [库存_出入库子表] ([出入库单号]
+                    oldString += @" insert into [库存_出入库子表] ([出入库单号]
                               ,[货品编码]
                               ,[数量]
                               ,[备注]
@@ -367,11 +396,16 @@ namespace WindowsFormsApplication1.Stock
                               ,[操作日期] 
                               ,[出库还是入库]
                               ,[操作人],[仓位] ) values ('" + inNum + @"','" + SqlText(impDt.Rows[k]["货品编码"].ToString())
-                                      + @"','" + DblNum.ToString("R", CultureInfo.InvariantCulture) + @"','','委外领料',getdate(),'出库','" + frmLogin.loginCardNo + @"','" + SqlText(impDt.Rows[k]["仓位"].ToString()) + "')";
-                        DbHelperSQL.ExecuteNonQuery(oldString);
-                    }
-                    impDt.Dispose();
-                    #endregion
+                                  + @"','" + DblNum.ToString("R", CultureInfo.InvariantCulture) + @"','','委外领料',getdate(),'出库','" + frmLogin.loginCardNo + @"','" + SqlText(impDt.Rows[k]["仓位"].ToString()) + "')";
+                    lineSqls.Add(oldString);
+                }
+                impDt.Dispose();
+                #endregion
+
+                // As on tab 0, the deduction only runs if the status update changed a row, in the
+                // same transaction.
+                if (ExecuteCheckTran(@" update [库存_领料主表] set [审核状态]=1,审核人='" + frmLogin.loginCardNo + @"',审核日期=getdate() where [领料单号]='" + inNum.ToString() + @"' and isnull([审核状态],0)<>1 ", lineSqls))
+                {
                     returnBind(detailId);
                 }
             }
